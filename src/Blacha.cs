@@ -4,7 +4,7 @@ using System.Data.SqlClient;
 using System.Data;
 using System.Windows.Forms;
 using System.Xml.Serialization;
-using polanski_lib;
+using brilebex_lib;
 
 namespace ZamowienieBlachy
 {

@@ -1,6 +1,6 @@
 using System;
 using System.Linq;
-using polanski_lib;
+using brilebex_lib;
 using System.Xml.Serialization;
 
 namespace ZamowienieBlachy

@@ -843,5 +843,10 @@ namespace ZamowienieBlachy
         {
             kodBL = kod;
         }
+
+        public String Message()
+        {
+            return kodBL;
+        }
     }
 }

@@ -4,7 +4,7 @@ namespace ZamowienieBlachy
     partial class HistoriaCen
     {
         private System.ComponentModel.IContainer components = null;
-        private polanski_lib.DataGridView2 HistoraCenDGV;
+        private brilebex_lib.DataGridView2 HistoraCenDGV;
         private Historia historia1;
         private System.Windows.Forms.BindingSource historia1BindingSource;
         private System.Windows.Forms.BindingSource historiaBindingSource;
@@ -57,7 +57,7 @@ namespace ZamowienieBlachy
             this.label1 = new System.Windows.Forms.Label();
             this.numericUpDown1 = new System.Windows.Forms.NumericUpDown();
             this.splitContainer2 = new System.Windows.Forms.SplitContainer();
-            this.HistoraCenDGV = new polanski_lib.DataGridView2();
+            this.HistoraCenDGV = new brilebex_lib.DataGridView2();
             this.trEGIDNumerDataGridViewTextBoxColumn = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.trEGIDDTypDataGridViewTextBoxColumn = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.trEGIDLpDataGridViewTextBoxColumn = new System.Windows.Forms.DataGridViewTextBoxColumn();

@@ -5,7 +5,7 @@ using Microsoft.Win32;
 using System.Data;
 using System.Data.SqlClient;
 using System.Drawing;
-using polanski_lib;
+using brilebex_lib;
 
 namespace ZamowienieBlachy
 {

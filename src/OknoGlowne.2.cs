@@ -7,7 +7,6 @@ using System.Xml.Serialization;
 using System.Media;
 using brilebex_lib;
 using cdn_api;
-using UtilityLib;
 using DataGridViewNumericUpDownElements;
 using ZamowienieBlachy.Properties;
 using System.Linq;
@@ -182,7 +181,7 @@ namespace ZamowienieBlachy
         private void bCenaZ3_Click(object sender, EventArgs e)
         {
             // For one position, margin is value minus purchase value. Example: 150 − 100 = 50.
-            KalulacjaForm kal = new KalulacjaForm(currentPosition.WartoscZ, currentPosition.WartoscZ, currentPosition.Wartosc - currentPosition.WartoscZ);
+            KalulacjaForm kal = new KalulacjaForm(currentPosition.WartoscZ, currentPosition.Wartosc, currentPosition.Wartosc - currentPosition.WartoscZ);
 
             kal.ShowDialog(this);
         }

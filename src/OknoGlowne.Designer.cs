@@ -5,10 +5,10 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.IO;
 using System.Linq;
+using System.Data;
 using System.Windows.Forms;
 using ZamowienieBlachy;
-using polanski_lib;
-using polanski_lib.BazaLib;
+using brilebex_lib;
 using System.Xml.Serialization;
 
 using PulpitLogistyka;
@@ -28,7 +28,7 @@ namespace ZamowienieBlachy
                 this.Enabled = false;
                 if (zamowienie == null)
                 {
-                    zamowienie = polanski_lib.Zamowienie.OtworzZamowienie();
+                    zamowienie = Zamowienie.OtworzZamowienie();
                     zamowienie.zamknijBezZapisu();
                     ZamowienieBlachy.WyslijZSForm.wyslij(zamowienie);
                     zamowienie = null;
@@ -578,7 +578,7 @@ namespace ZamowienieBlachy
             if (zamowienie == null) return;
             if (currentKntRow != null)
             {
-                zamowienie.Blokada = PlatnosciInfoForm.SprawdzPlatnosci(currentKntRow.Knt_GIDNumer, true);
+                zamowienie.Blokada = !PlatnosciInfoForm.SprawdzPlatnosci(currentKntRow.Knt_GIDNumer, true);
             }
             else
             {

@@ -5,7 +5,7 @@ using System.Drawing;
 
 using cdn_api;
 
-using polanski_lib;
+using brilebex_lib;
 using System.IO;
 using System.Data;
 

@@ -142,7 +142,7 @@ namespace ZamowienieBlachy
         {
             // Also overwrites the stored numerPelny on every call. The arguments go in the order
             // Firma, Numer, Lp, Typ, not the order of the field declarations.
-            numerPelny = polanski_lib.XLSession.numerPelny(this.zamGIDFirma, this.zamGIDNumer, this.zamGIDLp,this.zamGIDTyp);
+            numerPelny = brilebex_lib.XLSession.numerPelny(this.zamGIDFirma, this.zamGIDNumer, this.zamGIDLp,this.zamGIDTyp);
             return numerPelny;
         }
 
