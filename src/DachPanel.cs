@@ -233,10 +233,16 @@ namespace ZamowienieBlachy
         {
             if ((dach.bl != null) && (dach.bl.GIDNumer != 0) )
             {
+                decimal rabat = dach.rabat;
                 blKod.setGid(dach.bl.GIDNumer);
                   
                 if (!dach.nowy && dach.wymiary.Wymiary.Count > 0)
                 {
+                    // An opened roof brings its rows into the panel at once, so the order's totals count it,
+                    // and keeps its discount on the current list price.
+                    wymiary.Wymiary.merge(dach.wymiary.Wymiary);
+                    wRabat.Text = rabat.ToString();
+                    Przelicz_Click(this, null);
                 }
 
                 

@@ -84,12 +84,12 @@ namespace ZamowienieBlachy
             // 
             // historiaBindingSource
             // 
-            this.historiaBindingSource.DataMember = "Historia";
+            this.historia1BindingSource.DataSource = this.historia1;
             this.historiaBindingSource.DataSource = this.historia1BindingSource;
+            this.historiaBindingSource.DataMember = "Historia";
             // 
             // historia1BindingSource
             // 
-            this.historia1BindingSource.DataSource = this.historia1;
             this.historia1BindingSource.Position = 0;
             // 
             // historia1

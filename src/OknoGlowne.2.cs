@@ -33,7 +33,7 @@ namespace ZamowienieBlachy
                 // Logged first so the old payment form is kept as the previous value.
                 zamowienie.historiaDokumentu.Dodaj(XLSession.XS.uzytkownicy.currentUser, "Zmiana formy płatnośći", zamowienie.naglowek.PlatnoscForma, cbFormaPlatnosci.Text, cbFormaPlatnosci.Name, cbFormaPlatnosci.GetType().ToString());
 
-                zamowienie.naglowek.PlatnoscForma = cbFormaPlatnosci.SelectedText;
+                zamowienie.naglowek.PlatnoscForma = cbFormaPlatnosci.Text;
                 try
                 {
                     // The cast throws when SelectedValue is null or not an int. PlatnoscId then

@@ -338,6 +338,7 @@ namespace ZamowienieBlachy
                 wyczyscOkno();
             }
             zamowienie = Zamowienie.TworzNoweZamowienie();
+            aktualizujDokumentNagInfo();
            
             this.Text = "Zamówienie Dachu - NOWE ZAMÓWIENIE";
             // A new order defaults to delivery tomorrow, in PLN, with one empty roof tab.
@@ -682,7 +683,7 @@ namespace ZamowienieBlachy
             if (zamowienie != null)
             {
                 // Drops the order without saving, then forgets it and clears the window.
-                zamowienie.zamknijBezZapisu();
+                zamowienie.porzucBezZapisu();
                 zamowienie = null;
                 wyczyscOkno();
             }
@@ -774,6 +775,7 @@ namespace ZamowienieBlachy
             if (zamowienie != null)
             {
                 zamowienie.zamknijBezZapisu();
+                zamowienie.porzucBezZapisu();
             }
             wyczyscOkno();
             this.Enabled = true;

@@ -292,12 +292,12 @@ namespace ZamowienieBlachy
       // 
       // pozycjeBindingSource
       // 
-      this.pozycjeBindingSource.DataMember = "PozycjeWidok";
+      this.bindingSource1.DataSource = this.pozycjeZamowienia;
       this.pozycjeBindingSource.DataSource = this.bindingSource1;
+      this.pozycjeBindingSource.DataMember = "PozycjeWidok";
       // 
       // bindingSource1
       // 
-      this.bindingSource1.DataSource = this.pozycjeZamowienia;
       this.bindingSource1.Position = 0;
       // 
       // pozycjeZamowienia

@@ -92,8 +92,7 @@ namespace ZamowienieBlachy
 
     private void bWyslij_Click(object sender, EventArgs e)
     {
-      // The form stays disabled for the whole send. It is closed at the end, so it is never
-      // re-enabled.
+      // The form stays disabled for the whole send and is enabled again only to be closed at the end.
       this.Enabled = false;
       string KoduzTowaru = string.Empty;
       string ArkuszeBlach = string.Empty;
@@ -721,6 +720,7 @@ namespace ZamowienieBlachy
         wyslaneForm.WlaczDodawanie(false);
       }
       zamowienie.zapiszXML();
+      this.Enabled = true;
       this.Close();
     }
 

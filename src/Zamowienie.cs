@@ -1006,12 +1006,11 @@ namespace ZamowienieBlachy
             }
         }
         /// <summary>
-        /// Deletes only while the order is a draft. File.Delete does nothing for a missing file but
-        /// throws ArgumentException while path is still empty.
+        /// Deletes only while the order is a draft that has been written to a file.
         /// </summary>
         public void porzucBezZapisu()
         {
-            if (brudnopis)
+            if (brudnopis && !string.IsNullOrEmpty(path))
                 File.Delete(path);
         }
 
