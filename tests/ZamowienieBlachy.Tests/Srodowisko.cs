@@ -73,15 +73,22 @@ namespace ZamowienieBlachy.Tests
             {
                 foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList())
                 {
-                    okna.Add(f.Text + ": " + string.Join(" ", f.Controls.Cast<Control>().Select(c => c.Text)
+                    okna.Add(f.Text + ": " + string.Join(" ", Teksty(f)
                         .Concat(f.GetType().GetFields(BindingFlags.NonPublic | BindingFlags.Instance).Where(p => p.FieldType == typeof(string)).Select(p => p.GetValue(f)))));
-                    f.DialogResult = odpowiedz == null ? DialogResult.OK : odpowiedz(f);
+                    DialogResult wynik = odpowiedz == null ? DialogResult.OK : odpowiedz(f);
+                    if (wynik != DialogResult.None)
+                        f.DialogResult = wynik;
                 }
             };
             t.Start();
             try { akcja(); }
             finally { t.Stop(); t.Dispose(); }
             return okna;
+        }
+
+        static IEnumerable<string> Teksty(Control c)
+        {
+            return c.Controls.Cast<Control>().SelectMany(k => new[] { k.Text }.Concat(Teksty(k)));
         }
     }
 
