@@ -2338,6 +2338,7 @@ namespace ZamowienieBlachy
             // Historia
             // 
             this.Historia.HeaderText = "Historia";
+            this.Historia.DefaultCellStyle.NullValue = global::ZamowienieBlachy.Properties.Resources.lists_1477_16;
             this.Historia.Image = global::ZamowienieBlachy.Properties.Resources.lists_1477_16;
             this.Historia.Name = "Historia";
             this.Historia.Width = 50;
