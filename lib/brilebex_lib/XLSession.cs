@@ -219,7 +219,8 @@ namespace brilebex_lib
             wylogujAPI();
             bool ok = zalogujSQL(operatorKod, hasloOperatora) && zalogujAPI();
             XLlogin = ok;
-            zmianaLogowania();
+            if (ok)
+                zmianaLogowania();
             return ok;
         }
 
@@ -235,7 +236,8 @@ namespace brilebex_lib
             wylogujAPI();
             XLlogin = false;
             bool ok = zalogujSQL(operatorKod, hasloOperatora);
-            zmianaLogowania();
+            if (ok)
+                zmianaLogowania();
             return ok;
         }
 

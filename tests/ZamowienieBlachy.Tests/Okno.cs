@@ -18,7 +18,7 @@ namespace ZamowienieBlachy.Tests
         public OknoGlowne O = new OknoGlowne();
         public List<string> Okna = new List<string>();
 
-        public Okno()
+        public Okno(string pierwszeHaslo = null)
         {
             Okna = Srodowisko.ZOknami(() =>
             {
@@ -30,10 +30,11 @@ namespace ZamowienieBlachy.Tests
                 if (l != null)
                 {
                     l.tOperator.Text = "ADMIN";
-                    l.tHaslo.Text = "admin";
+                    l.tHaslo.Text = pierwszeHaslo ?? "admin";
+                    pierwszeHaslo = null;
                     return DialogResult.OK;
                 }
-                return f is SplaschScreen ? DialogResult.None : DialogResult.No;
+                return f is SplaschScreen ? DialogResult.None : f.Text == "Logowanie" ? DialogResult.OK : DialogResult.No;
             });
         }
 

@@ -29,9 +29,10 @@ namespace ZamowienieBlachy.Tests
         [Fact]
         public void StartLogujeLadujeListyIPokazujeOperatoraCentrumIPolaczenie()
         {
-            using (Okno o = new Okno())
+            XLSession.XS.uzytkownicy = null;
+            using (Okno o = new Okno("zle"))
             {
-                Assert.Contains(o.Okna, t => t.StartsWith("Logowanie do XL"));
+                Assert.Contains(o.Okna, t => t.Contains("Nieprawidłowy operator lub hasło"));
                 Assert.Equal("Administrator", o.Pole<ToolStripStatusLabel>("OperatorLabel").Text);
                 Assert.Equal("CENTRALA", o.Pole<ToolStripDropDownButton>("Kontekst").Text);
                 Assert.Equal("XL Login[CDN_Blachy]", o.Pole<ToolStripSplitButton>("statusPolaczenia").Text);
