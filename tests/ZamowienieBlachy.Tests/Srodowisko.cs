@@ -39,11 +39,13 @@ namespace ZamowienieBlachy.Tests
             psi.EnvironmentVariables["XLSERWER_PORT"] = port.ToString();
             psi.EnvironmentVariables["XLSERWER_PLIK"] = Path.Combine(Katalog, "cdn.db");
             serwer = Process.Start(psi);
-            for (int i = 0; i < 100; i++)
+            bool dziala = false;
+            for (int i = 0; i < 100 && !dziala && !serwer.HasExited; i++)
             {
-                try { new TcpClient("127.0.0.1", port).Close(); break; }
+                try { new TcpClient("127.0.0.1", port).Close(); dziala = true; }
                 catch (SocketException) { Thread.Sleep(200); }
             }
+            Assert.True(dziala, "XLSerwer nie nasłuchuje na porcie " + port);
             brilebex_lib.Properties.Settings.Default.SerwerSQL = "127.0.0.1," + port;
             Properties.Settings s = Properties.Settings.Default;
             s.ZamAktualne = Path.Combine(Katalog, "Aktualne") + Path.DirectorySeparatorChar;
