@@ -18,7 +18,7 @@ namespace ZamowienieBlachy
         /// </summary>
         public static bool wczytaj(DataTable tabela, string nazwa, int limitMinut, short sposob, SqlCommand zapytanie)
         {
-            string plik = Settings.Default.BazaXML + nazwa + ".xml";
+            string plik = Path.Combine(Settings.Default.BazaXML, nazwa + ".xml");
             bool aktualna = File.Exists(plik) && DateTime.Now - File.GetLastWriteTime(plik) < TimeSpan.FromMinutes(limitMinut);
             if (!XLSession.XS.online || (sposob != OknoGlowne.REFRESH && aktualna))
             {

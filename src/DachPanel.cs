@@ -153,6 +153,7 @@ namespace ZamowienieBlachy
                 wymiary.Wymiary.cenaCennik = dach.cenaZdoplata;
 
                 wymiary.Wymiary.parapet = dach.bl.parapet;
+                wymiary.Wymiary.cenaZakupu = dach.pobierzCeneZakupu();
                 
                 wymiary.Wymiary.przeliczWszystko();
                 

@@ -36,7 +36,6 @@ namespace ZamowienieBlachy
             l.Text = opis;
             l.SetBounds(10, y, 120, 20);
             Label w = new Label();
-            w.Name = opis;
             w.Text = wartosc;
             w.TextAlign = ContentAlignment.MiddleRight;
             w.Font = new Font(this.Font, FontStyle.Bold);

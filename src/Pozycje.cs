@@ -194,7 +194,6 @@ namespace ZamowienieBlachy
             public int Dostawa { get { return pole<int>("Dostawa"); } set { this["Dostawa"] = value; } }
             public string MagDst { get { return pole<string>("MagDst"); } set { this["MagDst"] = value; } }
             public int MagDstId { get { return pole<int>("MagDstId"); } set { this["MagDstId"] = value; } }
-            public int Dach { get { return pole<int>("Dach"); } set { this["Dach"] = value; } }
             public decimal StanMag { get { return pole<decimal>("StanMag"); } set { this["StanMag"] = value; } }
             public decimal StanCentrala { get { return pole<decimal>("StanCentrala"); } set { this["StanCentrala"] = value; } }
         }

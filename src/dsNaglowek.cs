@@ -138,8 +138,6 @@ namespace ZamowienieBlachy
             internal WalutyRow(DataRowBuilder rb) : base(rb)
             {
             }
-
-            public string Symbol { get { return pole<string>("Symbol"); } }
         }
 
         public partial class FormyPlatnosciDataTable : TabelaTypowana<FormyPlatnosciRow>
@@ -156,9 +154,6 @@ namespace ZamowienieBlachy
             internal FormyPlatnosciRow(DataRowBuilder rb) : base(rb)
             {
             }
-
-            public int Id { get { return pole<int>("Id"); } }
-            public string Nazwa { get { return pole<string>("Nazwa"); } }
         }
     }
 }

@@ -51,8 +51,9 @@ namespace ZamowienieBlachy
         {
             SqlCommand cmd = new SqlCommand(Settings.Default.Query_Wyroby + " and Wyr_GIDNumer = @GIDNumer");
             cmd.Parameters.AddWithValue("@GIDNumer", gid);
-            zmieniona = BazaPodreczna.dopisz(tableWyroby, cmd);
-            return zmieniona;
+            bool wynik = BazaPodreczna.dopisz(tableWyroby, cmd);
+            zmieniona = zmieniona || wynik;
+            return wynik;
         }
 
         /// <summary>

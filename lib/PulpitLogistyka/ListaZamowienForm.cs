@@ -80,26 +80,16 @@ namespace PulpitLogistyka
             pasek.Controls.Add(lSzukaj);
             pasek.Controls.Add(tFiltr);
 
-            grid.Dock = DockStyle.Fill;
-            grid.ReadOnly = true;
-            grid.AllowUserToAddRows = false;
-            grid.AllowUserToDeleteRows = false;
-            grid.AllowUserToResizeRows = false;
-            grid.MultiSelect = false;
-            grid.RowHeadersVisible = false;
-            grid.SelectionMode = DataGridViewSelectionMode.FullRowSelect;
-            grid.BackgroundColor = SystemColors.Window;
-            grid.AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.Fill;
-            grid.AutoGenerateColumns = false;
-            dodajKolumne("Numer", null, DataGridViewContentAlignment.MiddleLeft, 120);
-            dodajKolumne("Kontrahent", null, DataGridViewContentAlignment.MiddleLeft, 120);
-            dodajKolumne("Data wystawienia", "d", DataGridViewContentAlignment.MiddleCenter, 105);
-            dodajKolumne("Data realizacji", "d", DataGridViewContentAlignment.MiddleCenter, 95);
-            dodajKolumne("Stan", null, DataGridViewContentAlignment.MiddleLeft, 100);
-            dodajKolumne("Wartość", "N2", DataGridViewContentAlignment.MiddleRight, 85);
-            dodajKolumne("Waluta", null, DataGridViewContentAlignment.MiddleCenter, 50);
-            dodajKolumne("Centrum", null, DataGridViewContentAlignment.MiddleLeft, 110);
-            dodajKolumne("Wysłane do centrali", null, DataGridViewContentAlignment.MiddleCenter, 120);
+            Siatki.ustawListe(grid);
+            Siatki.dodajKolumne(grid, "Numer", "Numer", null, DataGridViewContentAlignment.MiddleLeft, 120);
+            Siatki.dodajKolumne(grid, "Kontrahent", "Kontrahent", null, DataGridViewContentAlignment.MiddleLeft, 120);
+            Siatki.dodajKolumne(grid, "Data wystawienia", "Data wystawienia", "d", DataGridViewContentAlignment.MiddleCenter, 105);
+            Siatki.dodajKolumne(grid, "Data realizacji", "Data realizacji", "d", DataGridViewContentAlignment.MiddleCenter, 95);
+            Siatki.dodajKolumne(grid, "Stan", "Stan", null, DataGridViewContentAlignment.MiddleLeft, 100);
+            Siatki.dodajKolumne(grid, "Wartość", "Wartość", "N2", DataGridViewContentAlignment.MiddleRight, 85);
+            Siatki.dodajKolumne(grid, "Waluta", "Waluta", null, DataGridViewContentAlignment.MiddleCenter, 50);
+            Siatki.dodajKolumne(grid, "Centrum", "Centrum", null, DataGridViewContentAlignment.MiddleLeft, 110);
+            Siatki.dodajKolumne(grid, "Wysłane do centrali", "Wysłane do centrali", null, DataGridViewContentAlignment.MiddleCenter, 120);
             grid.DataSource = widok;
             grid.CellDoubleClick += delegate (object s, DataGridViewCellEventArgs e)
             {
@@ -136,24 +126,12 @@ namespace PulpitLogistyka
             base.OnKeyDown(e);
         }
 
-        private void dodajKolumne(string pole, string format, DataGridViewContentAlignment wyrownanie, int waga)
-        {
-            DataGridViewTextBoxColumn k = new DataGridViewTextBoxColumn();
-            k.DataPropertyName = pole;
-            k.Name = pole;
-            k.HeaderText = pole;
-            k.FillWeight = waga;
-            k.DefaultCellStyle.Alignment = wyrownanie;
-            if (format != null)
-                k.DefaultCellStyle.Format = format;
-            grid.Columns.Add(k);
-        }
 
         private static object dataClarion(object dni)
         {
             if (dni == DBNull.Value || Convert.ToInt32(dni) <= 0)
                 return DBNull.Value;
-            return new DateTime(1800, 12, 28).AddDays(Convert.ToInt32(dni));
+            return XLSession.DataZClarion(Convert.ToInt32(dni));
         }
 
         private static string opisStanu(int stan)
@@ -189,15 +167,13 @@ namespace PulpitLogistyka
                 "from CDN.ZamNag left outer join CDN.KntKarty on Knt_GIDNumer = ZaN_KntNumer " +
                 "left outer join CDN.FrmStruktura on FRS_ID = ZaN_FrsID " +
                 "where ZaN_ZamTyp = @Typ and (@Knt = 0 or ZaN_KntNumer = @Knt) " +
-                "order by ZaN_DataWystawienia desc, ZaN_GIDNumer desc", xs.conn);
+                "order by ZaN_DataWystawienia desc, ZaN_GIDNumer desc");
             cmd.Parameters.Add("@Typ", SqlDbType.Int).Value = wewnetrzne ? 1152 : 1280;
             cmd.Parameters.Add("@Knt", SqlDbType.Int).Value = kntGid;
-            DataTable dt = new DataTable();
+            DataTable dt;
             try
             {
-                SqlDataAdapter da = new SqlDataAdapter(cmd);
-                xs.kopiujQueryDoSchowka(da);
-                da.Fill(dt);
+                dt = xs.pobierzTabele(cmd);
             }
             catch (Exception ex)
             {
@@ -219,7 +195,6 @@ namespace PulpitLogistyka
                     Convert.ToInt32(r["Wyslanych"]) + "/" + Convert.ToInt32(r["Pozycji"]));
             }
             zamowienia.EndLoadData();
-            zamowienia.AcceptChanges();
             if (kntGid != 0 && dt.Rows.Count > 0)
                 Text = "Pulpit zamówień - " + (wewnetrzne ? "zamówienia wewnętrzne (ZW)" : "zamówienia sprzedaży (ZS)") + " - " + dt.Rows[0]["Knt_Akronim"];
             filtruj();

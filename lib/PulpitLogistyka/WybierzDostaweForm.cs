@@ -16,11 +16,9 @@ namespace PulpitLogistyka
         private Label lTowar = new Label();
         private Button bOK = new Button();
         private Button bAnuluj = new Button();
-        private dsDostawy.DostawyDataTable dostawy;
 
         public WybierzDostaweForm(dsDostawy.DostawyDataTable dostawy, string towar, string magFiltr)
         {
-            this.dostawy = dostawy;
             Text = "Wybierz dostawę - " + towar;
             StartPosition = FormStartPosition.CenterParent;
             MinimizeBox = false;
@@ -28,21 +26,11 @@ namespace PulpitLogistyka
             ClientSize = new Size(560, 300);
             MinimumSize = new Size(400, 220);
 
-            grid.Dock = DockStyle.Fill;
-            grid.ReadOnly = true;
-            grid.AllowUserToAddRows = false;
-            grid.AllowUserToDeleteRows = false;
-            grid.AllowUserToResizeRows = false;
-            grid.MultiSelect = false;
-            grid.RowHeadersVisible = false;
-            grid.SelectionMode = DataGridViewSelectionMode.FullRowSelect;
-            grid.AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.Fill;
-            grid.BackgroundColor = SystemColors.Window;
-            grid.AutoGenerateColumns = false;
-            dodajKolumne("Dostawa", "Dostawa", null, DataGridViewContentAlignment.MiddleLeft);
-            dodajKolumne("Magazyn", "Magazyn", null, DataGridViewContentAlignment.MiddleLeft);
-            dodajKolumne("Ilosc", "Ilość wolna", "#,##0.####", DataGridViewContentAlignment.MiddleRight);
-            dodajKolumne("Data", "Data dostawy", "d", DataGridViewContentAlignment.MiddleCenter);
+            Siatki.ustawListe(grid);
+            Siatki.dodajKolumne(grid, "Dostawa", "Dostawa", null, DataGridViewContentAlignment.MiddleLeft, 100);
+            Siatki.dodajKolumne(grid, "Magazyn", "Magazyn", null, DataGridViewContentAlignment.MiddleLeft, 100);
+            Siatki.dodajKolumne(grid, "Ilosc", "Ilość wolna", "#,##0.####", DataGridViewContentAlignment.MiddleRight, 100);
+            Siatki.dodajKolumne(grid, "Data", "Data dostawy", "d", DataGridViewContentAlignment.MiddleCenter, 100);
             grid.DataSource = dostawy;
             grid.CellDoubleClick += delegate (object s, DataGridViewCellEventArgs e)
             {
@@ -88,17 +76,6 @@ namespace PulpitLogistyka
         /// <summary>wybrana dostawa (po OK)</summary>
         public dsDostawy.DostawyRow Wybrana { get; private set; }
 
-        private void dodajKolumne(string pole, string naglowek, string format, DataGridViewContentAlignment wyrownanie)
-        {
-            DataGridViewTextBoxColumn k = new DataGridViewTextBoxColumn();
-            k.DataPropertyName = pole;
-            k.Name = pole;
-            k.HeaderText = naglowek;
-            k.DefaultCellStyle.Alignment = wyrownanie;
-            if (format != null)
-                k.DefaultCellStyle.Format = format;
-            grid.Columns.Add(k);
-        }
 
         private void zatwierdz()
         {
@@ -111,35 +88,24 @@ namespace PulpitLogistyka
             DialogResult = DialogResult.OK;
         }
 
-        private static DateTime dataClarion(object dni)
-        {
-            return new DateTime(1800, 12, 28).AddDays(dni == DBNull.Value ? 0 : Convert.ToInt32(dni));
-        }
 
         /// <summary>
         /// Dostawy towaru z ilością wolną > 0 w magazynach o kodzie LIKE magFiltr, od najstarszej.
         /// </summary>
-        public static dsDostawy pobierzDostawy(int twrGid, string magFiltr)
+        private static dsDostawy pobierzDostawy(int twrGid, string magFiltr)
         {
             dsDostawy ds = new dsDostawy();
-            if (!XLSession.XS.polaczSQL())
-                throw new InvalidOperationException("Brak połączenia z bazą.");
             SqlCommand cmd = new SqlCommand("select TwZ_ID, TwZ_Cecha, MAG_Kod, MAG_GIDNumer, " + ZW.IloscWolnaSql + " as Wolne, TwZ_Data " +
                 "from CDN.TwrZasoby join CDN.Magazyny on MAG_GIDNumer = TwZ_MagNumer " +
                 "where TwZ_TwrNumer = @Twr and MAG_Kod like @Mag and " + ZW.IloscWolnaSql + " > 0 " +
-                "order by TwZ_Data, TwZ_ID", XLSession.XS.conn);
+                "order by TwZ_Data, TwZ_ID");
             cmd.Parameters.Add("@Twr", SqlDbType.Int).Value = twrGid;
-            cmd.Parameters.Add("@Mag", SqlDbType.VarChar, 50).Value = string.IsNullOrEmpty(magFiltr) ? "%" : magFiltr;
-            SqlDataAdapter da = new SqlDataAdapter(cmd);
-            XLSession.XS.kopiujQueryDoSchowka(da);
-            DataTable dt = new DataTable();
-            da.Fill(dt);
-            foreach (DataRow r in dt.Rows)
+            cmd.Parameters.Add("@Mag", SqlDbType.VarChar, 50).Value = magFiltr;
+            foreach (DataRow r in XLSession.XS.pobierzTabele(cmd).Rows)
             {
                 ds.Dostawy.AddDostawyRow(Convert.ToInt32(r["TwZ_ID"]), r["TwZ_Cecha"].ToString(), r["MAG_Kod"].ToString(),
-                    Convert.ToInt32(r["MAG_GIDNumer"]), Convert.ToDecimal(r["Wolne"]), dataClarion(r["TwZ_Data"]));
+                    Convert.ToInt32(r["MAG_GIDNumer"]), Convert.ToDecimal(r["Wolne"]), XLSession.DataZClarion(r["TwZ_Data"] == DBNull.Value ? 0 : Convert.ToInt32(r["TwZ_Data"])));
             }
-            ds.AcceptChanges();
             return ds;
         }
 
@@ -160,10 +126,9 @@ namespace PulpitLogistyka
             try
             {
                 ds = pobierzDostawy(twrGid, magFiltr);
-                SqlCommand cmd = new SqlCommand("select Twr_Kod, Twr_Nazwa from CDN.TwrKarty where Twr_GIDNumer = @Twr", XLSession.XS.conn);
+                SqlCommand cmd = new SqlCommand("select Twr_Kod, Twr_Nazwa from CDN.TwrKarty where Twr_GIDNumer = @Twr");
                 cmd.Parameters.Add("@Twr", SqlDbType.Int).Value = twrGid;
-                DataTable dt = new DataTable();
-                new SqlDataAdapter(cmd).Fill(dt);
+                DataTable dt = XLSession.XS.pobierzTabele(cmd);
                 if (dt.Rows.Count > 0)
                     towar = dt.Rows[0]["Twr_Kod"] + " " + dt.Rows[0]["Twr_Nazwa"];
             }

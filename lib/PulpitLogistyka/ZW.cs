@@ -27,13 +27,10 @@ namespace PulpitLogistyka
             {
                 if (!XLSession.XS.polaczSQL())
                     return false;
-                SqlConnection conn = XLSession.XS.conn;
-
-                SqlCommand cmd = new SqlCommand("select ZaE_TwrNumer, ZaE_Ilosc from CDN.ZamElem where ZaE_GIDNumer = @Numer and ZaE_GIDLp = @Lp", conn);
+                SqlCommand cmd = new SqlCommand("select ZaE_TwrNumer, ZaE_Ilosc from CDN.ZamElem where ZaE_GIDNumer = @Numer and ZaE_GIDLp = @Lp");
                 cmd.Parameters.Add("@Numer", SqlDbType.Int).Value = zamNumer;
                 cmd.Parameters.Add("@Lp", SqlDbType.Int).Value = zamLp;
-                DataTable pozycja = new DataTable();
-                new SqlDataAdapter(cmd).Fill(pozycja);
+                DataTable pozycja = XLSession.XS.pobierzTabele(cmd);
                 if (pozycja.Rows.Count == 0)
                     return false;
                 int twrNumer = Convert.ToInt32(pozycja.Rows[0]["ZaE_TwrNumer"]);
@@ -42,10 +39,9 @@ namespace PulpitLogistyka
                 if (ilosc <= 0)
                     return false;
 
-                cmd = new SqlCommand("select TwZ_TwrNumer, " + IloscWolnaSql + " as Wolne from CDN.TwrZasoby where TwZ_ID = @Dst", conn);
+                cmd = new SqlCommand("select TwZ_TwrNumer, " + IloscWolnaSql + " as Wolne from CDN.TwrZasoby where TwZ_ID = @Dst");
                 cmd.Parameters.Add("@Dst", SqlDbType.Int).Value = dstId;
-                DataTable dostawa = new DataTable();
-                new SqlDataAdapter(cmd).Fill(dostawa);
+                DataTable dostawa = XLSession.XS.pobierzTabele(cmd);
                 if (dostawa.Rows.Count == 0 || Convert.ToInt32(dostawa.Rows[0]["TwZ_TwrNumer"]) != twrNumer)
                     return false;
                 decimal wolne = dostawa.Rows[0]["Wolne"] == DBNull.Value ? 0 : Convert.ToDecimal(dostawa.Rows[0]["Wolne"]);
@@ -55,7 +51,7 @@ namespace PulpitLogistyka
                 // warunek ilości wolnej powtórzony w zapisie: równoczesna rezerwacja z innego stanowiska nie przekroczy zasobu
                 cmd = new SqlCommand("insert into CDN.Rezerwacje (Rez_ID, Rez_ZamNumer, Rez_ZamLp, Rez_TwrNumer, Rez_DstId, Rez_MagNumer, Rez_Ilosc, Rez_Aktywna) " +
                     "select (select ISNULL(max(Rez_ID), 0) + 1 from CDN.Rezerwacje), @Numer, @Lp, @Twr, @Dst, @Mag, @Ilosc, @Aktywna " +
-                    "from CDN.TwrZasoby where TwZ_ID = @Dst and TwZ_TwrNumer = @Twr and " + IloscWolnaSql + " >= @Ilosc", conn);
+                    "from CDN.TwrZasoby where TwZ_ID = @Dst and TwZ_TwrNumer = @Twr and " + IloscWolnaSql + " >= @Ilosc", XLSession.XS.conn);
                 cmd.Parameters.Add("@Numer", SqlDbType.Int).Value = zamNumer;
                 cmd.Parameters.Add("@Lp", SqlDbType.Int).Value = zamLp;
                 cmd.Parameters.Add("@Twr", SqlDbType.Int).Value = twrNumer;

@@ -1,5 +1,4 @@
 using System;
-using System.Collections;
 using System.Data;
 
 namespace PulpitLogistyka
@@ -25,14 +24,7 @@ namespace PulpitLogistyka
             get { return this.tableDostawy; }
         }
 
-        public override DataSet Clone()
-        {
-            dsDostawy cln = (dsDostawy)base.Clone();
-            cln.tableDostawy = (DostawyDataTable)cln.Tables["Dostawy"];
-            return cln;
-        }
-
-        public partial class DostawyDataTable : DataTable, IEnumerable
+        public partial class DostawyDataTable : DataTable
         {
             public DostawyDataTable()
             {
@@ -43,7 +35,6 @@ namespace PulpitLogistyka
                 this.Columns.Add("MagId", typeof(int));
                 this.Columns.Add("Ilosc", typeof(decimal));
                 this.Columns.Add("Data", typeof(DateTime));
-                this.PrimaryKey = new DataColumn[] { this.Columns["DstId"] };
             }
 
             public int Count
@@ -51,24 +42,9 @@ namespace PulpitLogistyka
                 get { return this.Rows.Count; }
             }
 
-            public DostawyRow this[int index]
-            {
-                get { return (DostawyRow)this.Rows[index]; }
-            }
-
-            public DostawyRow NewDostawyRow()
-            {
-                return (DostawyRow)this.NewRow();
-            }
-
-            public void AddDostawyRow(DostawyRow row)
-            {
-                this.Rows.Add(row);
-            }
-
             public DostawyRow AddDostawyRow(int DstId, string Dostawa, string Magazyn, int MagId, decimal Ilosc, DateTime Data)
             {
-                DostawyRow row = NewDostawyRow();
+                DostawyRow row = (DostawyRow)this.NewRow();
                 row.DstId = DstId;
                 row.Dostawa = Dostawa;
                 row.Magazyn = Magazyn;
@@ -77,21 +53,6 @@ namespace PulpitLogistyka
                 row.Data = Data;
                 this.Rows.Add(row);
                 return row;
-            }
-
-            public DostawyRow FindByDstId(int DstId)
-            {
-                return (DostawyRow)this.Rows.Find(DstId);
-            }
-
-            public IEnumerator GetEnumerator()
-            {
-                return this.Rows.GetEnumerator();
-            }
-
-            protected override DataTable CreateInstance()
-            {
-                return new DostawyDataTable();
             }
 
             protected override DataRow NewRowFromBuilder(DataRowBuilder builder)

@@ -33,22 +33,13 @@ namespace brilebex_lib
             lKontrahent.Font = new Font(Font, FontStyle.Bold);
             lKontrahent.Text = "Kontrahent " + kontrahent + " ma płatności po terminie:";
 
-            grid.Dock = DockStyle.Fill;
-            grid.ReadOnly = true;
-            grid.AllowUserToAddRows = false;
-            grid.AllowUserToDeleteRows = false;
-            grid.AllowUserToResizeRows = false;
-            grid.RowHeadersVisible = false;
-            grid.SelectionMode = DataGridViewSelectionMode.FullRowSelect;
-            grid.BackgroundColor = SystemColors.Window;
-            grid.AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.Fill;
-            grid.AutoGenerateColumns = false;
-            dodajKolumne("Dokument", "Dokument", null, DataGridViewContentAlignment.MiddleLeft, 130);
-            dodajKolumne("Kwota", "Kwota", "N2", DataGridViewContentAlignment.MiddleRight, 90);
-            dodajKolumne("Pozostaje", "Pozostaje", "N2", DataGridViewContentAlignment.MiddleRight, 90);
-            dodajKolumne("Waluta", "Waluta", null, DataGridViewContentAlignment.MiddleCenter, 50);
-            dodajKolumne("Termin", "Termin", "d", DataGridViewContentAlignment.MiddleCenter, 80);
-            dodajKolumne("DniPoTerminie", "Dni po terminie", null, DataGridViewContentAlignment.MiddleRight, 70);
+            Siatki.ustawListe(grid);
+            Siatki.dodajKolumne(grid, "Dokument", "Dokument", null, DataGridViewContentAlignment.MiddleLeft, 130);
+            Siatki.dodajKolumne(grid, "Kwota", "Kwota", "N2", DataGridViewContentAlignment.MiddleRight, 90);
+            Siatki.dodajKolumne(grid, "Pozostaje", "Pozostaje", "N2", DataGridViewContentAlignment.MiddleRight, 90);
+            Siatki.dodajKolumne(grid, "Waluta", "Waluta", null, DataGridViewContentAlignment.MiddleCenter, 50);
+            Siatki.dodajKolumne(grid, "Termin", "Termin", "d", DataGridViewContentAlignment.MiddleCenter, 80);
+            Siatki.dodajKolumne(grid, "DniPoTerminie", "Dni po terminie", null, DataGridViewContentAlignment.MiddleRight, 70);
             grid.DataSource = platnosci;
 
             // suma pozostała do zapłaty w każdej walucie
@@ -103,18 +94,6 @@ namespace brilebex_lib
             AcceptButton = bPrzerwij;
         }
 
-        private void dodajKolumne(string pole, string naglowek, string format, DataGridViewContentAlignment wyrownanie, int waga)
-        {
-            DataGridViewTextBoxColumn k = new DataGridViewTextBoxColumn();
-            k.DataPropertyName = pole;
-            k.Name = pole;
-            k.HeaderText = naglowek;
-            k.FillWeight = waga;
-            k.DefaultCellStyle.Alignment = wyrownanie;
-            if (format != null)
-                k.DefaultCellStyle.Format = format;
-            grid.Columns.Add(k);
-        }
 
         /// <summary>
         /// Płatności kontrahenta po terminie z kwotą pozostałą do zapłaty, od najstarszego terminu.
@@ -122,15 +101,11 @@ namespace brilebex_lib
         public static DataTable pobierzZalegle(int kntGid)
         {
             int dzis = XLSession.GETClarionDateTime(DateTime.Now);
-            XLSession.XS.polaczSQL();
             SqlCommand cmd = new SqlCommand("select TrP_GIDTyp, TrP_GIDNumer, TrP_Kwota, TrP_Pozostaje, TrP_Termin, TrP_Waluta from CDN.TraPlat " +
-                "where TrP_KntNumer = @Knt and TrP_Pozostaje > 0 and TrP_Termin < @Dzis order by TrP_Termin, TrP_GIDNumer", XLSession.XS.conn);
+                "where TrP_KntNumer = @Knt and TrP_Pozostaje > 0 and TrP_Termin < @Dzis order by TrP_Termin, TrP_GIDNumer");
             cmd.Parameters.Add("@Knt", SqlDbType.Int).Value = kntGid;
             cmd.Parameters.Add("@Dzis", SqlDbType.Int).Value = dzis;
-            SqlDataAdapter da = new SqlDataAdapter(cmd);
-            XLSession.XS.kopiujQueryDoSchowka(da);
-            DataTable dt = new DataTable();
-            da.Fill(dt);
+            DataTable dt = XLSession.XS.pobierzTabele(cmd);
 
             DataTable wynik = new DataTable("Platnosci");
             wynik.Columns.Add("Dokument", typeof(string));
@@ -145,7 +120,7 @@ namespace brilebex_lib
                 wynik.Rows.Add(XLSession.numerPelny(1, Convert.ToInt32(r["TrP_GIDNumer"]), 0, Convert.ToInt32(r["TrP_GIDTyp"])),
                     Math.Round(Convert.ToDecimal(r["TrP_Kwota"]), 2), Math.Round(Convert.ToDecimal(r["TrP_Pozostaje"]), 2),
                     r["TrP_Waluta"] == DBNull.Value ? "PLN" : r["TrP_Waluta"].ToString(),
-                    new DateTime(1800, 12, 28).AddDays(termin), dzis - termin);
+                    XLSession.DataZClarion(termin), dzis - termin);
             }
             return wynik;
         }
@@ -166,10 +141,9 @@ namespace brilebex_lib
                 platnosci = pobierzZalegle(kntGid);
                 if (platnosci.Rows.Count > 0)
                 {
-                    SqlCommand cmd = new SqlCommand("select Knt_Akronim, Knt_Nazwa1 from CDN.KntKarty where Knt_GIDNumer = @Knt", XLSession.XS.conn);
+                    SqlCommand cmd = new SqlCommand("select Knt_Akronim, Knt_Nazwa1 from CDN.KntKarty where Knt_GIDNumer = @Knt");
                     cmd.Parameters.Add("@Knt", SqlDbType.Int).Value = kntGid;
-                    DataTable dt = new DataTable();
-                    new SqlDataAdapter(cmd).Fill(dt);
+                    DataTable dt = XLSession.XS.pobierzTabele(cmd);
                     if (dt.Rows.Count > 0)
                         kontrahent = dt.Rows[0]["Knt_Akronim"] + " (" + dt.Rows[0]["Knt_Nazwa1"] + ")";
                 }

@@ -38,12 +38,6 @@ namespace brilebex_lib
             return this.tableSerie.DefaultView;
         }
 
-        public override DataSet Clone()
-        {
-            Serie cln = (Serie)base.Clone();
-            cln.tableSerie = (SerieDataTable)cln.Tables["Serie"];
-            return cln;
-        }
 
         public partial class SerieDataTable : DataTable, IEnumerable
         {

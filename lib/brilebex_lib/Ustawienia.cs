@@ -86,6 +86,17 @@ namespace brilebex_lib
             }
         }
 
+        /// <summary>
+        /// SettingsSaving handler: every setting is assigned its own value before the save, because Mono's settings
+        /// provider writes a setting never assigned in this run as an empty value.
+        /// </summary>
+        public static void PrzypiszWszystkie(object sender, CancelEventArgs e)
+        {
+            ApplicationSettingsBase s = (ApplicationSettingsBase)sender;
+            foreach (SettingsProperty ustawienie in s.Properties)
+                s[ustawienie.Name] = s[ustawienie.Name];
+        }
+
         void bZapisz_Click(object sender, EventArgs e)
         {
             dgv.EndEdit();
@@ -108,13 +119,8 @@ namespace brilebex_lib
                     return;
                 }
             }
-            // Every setting is assigned, the unchanged ones with their own value: Mono's settings provider
-            // writes a setting never assigned in this run as an empty value.
-            foreach (DataGridViewRow r in dgv.Rows)
-            {
-                string nazwa = (string)r.Cells["Nazwa"].Value;
-                settings[nazwa] = nowe.ContainsKey(nazwa) ? nowe[nazwa] : settings[nazwa];
-            }
+            foreach (KeyValuePair<string, object> n in nowe)
+                settings[n.Key] = n.Value;
             settings.Save();
             DialogResult = DialogResult.OK;
             Close();

@@ -170,7 +170,7 @@ namespace brilebex_lib
             }
         }
 
-        private bool zalogujAPI()
+        private bool zalogujAPI(bool wsadowo = false)
         {
             cdn_api.XLLoginInfo_20170 info = new cdn_api.XLLoginInfo_20170();
             info.Wersja = ApiWersja;
@@ -179,6 +179,7 @@ namespace brilebex_lib
             info.Baza = Properties.Settings.Default.BazaSQL;
             info.OpeIdent = uzytkownicy.currentUser.KOD;
             info.OpeHaslo = haslo;
+            info.TrybWsadowy = wsadowo ? 1 : 0;
             int s = 0;
             int wynik = cdn_api.cdn_api.XLLogin(info, ref s);
             if (wynik != 0)
@@ -272,11 +273,10 @@ namespace brilebex_lib
 
         /// <summary>
         /// Przygotowuje sesję API przed operacją w XL. W trybie light loguje do XL na czas operacji,
-        /// off-line proponuje zalogowanie.
+        /// off-line proponuje zalogowanie; wsadowo: logowanie API w trybie wsadowym (zapis dokumentów).
         /// </summary>
         public bool StartXLOperation(bool okna, bool wsadowo)
         {
-            dsHistoriaZmian.ostatniaOperacja = DateTime.Now;
             if (XLlogin || sesja != 0)
                 return true;
             if (!online)
@@ -285,7 +285,7 @@ namespace brilebex_lib
                     return StartXLOperation(okna, wsadowo);
                 return false;
             }
-            if (!zalogujAPI())
+            if (!zalogujAPI(wsadowo))
                 return false;
             logowanieTymczasowe = true;
             return true;
@@ -388,7 +388,7 @@ namespace brilebex_lib
             return connList.Count - 1;
         }
 
-        private DataTable pobierzTabele(SqlCommand cmd)
+        public DataTable pobierzTabele(SqlCommand cmd)
         {
             polaczSQL();
             cmd.Connection = conn;
@@ -618,7 +618,12 @@ namespace brilebex_lib
         /// </summary>
         public static int GETClarionDateTime(DateTime data)
         {
-            return (data.Date - new DateTime(1800, 12, 28)).Days;
+            return (data.Date - DataZClarion(0)).Days;
+        }
+
+        public static DateTime DataZClarion(int dni)
+        {
+            return new DateTime(1800, 12, 28).AddDays(dni);
         }
 
         /// <summary>

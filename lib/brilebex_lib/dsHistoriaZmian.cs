@@ -28,12 +28,6 @@ namespace brilebex_lib
             get { return this.tableZmiany; }
         }
 
-        public override DataSet Clone()
-        {
-            dsHistoriaZmian cln = (dsHistoriaZmian)base.Clone();
-            cln.tableZmiany = (ZmianyDataTable)cln.Tables["Zmiany"];
-            return cln;
-        }
 
         public void Dodaj(XLSession.Uzytkownik uzytkownik, string opis, string staraWartosc = "", string nowaWartosc = "",
             string kontrolka = "", string typKontrolki = "", int dach = 0, int wiersz = 0, int kolumna = 0)

@@ -1,5 +1,4 @@
 using System;
-using System.Collections;
 using System.Collections.Generic;
 using System.Data;
 using System.Linq;
@@ -28,14 +27,8 @@ namespace brilebex_lib
             get { return this.tableWymiary; }
         }
 
-        public override DataSet Clone()
-        {
-            dsWymiary cln = (dsWymiary)base.Clone();
-            cln.tableWymiary = (WymiaryDataTable)cln.Tables["Wymiary"];
-            return cln;
-        }
 
-        public partial class WymiaryDataTable : DataTable, IEnumerable
+        public partial class WymiaryDataTable : DataTable
         {
             public int szKrycia;
             public int maxDlugosc;
@@ -160,10 +153,6 @@ namespace brilebex_lib
                     przeliczWiersz((WymiaryRow)e.Row);
             }
 
-            public IEnumerator GetEnumerator()
-            {
-                return this.Rows.GetEnumerator();
-            }
 
             protected override DataRow NewRowFromBuilder(DataRowBuilder builder)
             {

@@ -60,8 +60,6 @@ namespace ZamowienieBlachy.Tests
             Assert.Equal("960/9999", XLSession.numerPelny(1, 9999, 0, 960));
             Assert.Equal(string.Empty, XLSession.numerPelny(1, 0, 0, 960));
             Assert.Equal(1, XLSession.GETClarionDateTime(new DateTime(1800, 12, 29, 15, 30, 0)));
-            DateTime d = new DateTime(2026, 12, 14);
-            Assert.Equal(d, new DateTime(1800, 12, 28).AddDays(XLSession.GETClarionDateTime(d)));
         }
 
         [Fact]

@@ -109,6 +109,7 @@ namespace ZamowienieBlachy.Tests
                 DachPanel dach = o.DodajDach(0, 101, 10, 4.5m, 6, 3.2m);
                 DachPanel parapet = o.DodajDach(1, 111, 4, 1.2m);
                 Assert.Equal(75.76m, dach.wymiary.Wymiary.sumM2);
+                Assert.Equal(Math.Round(dach.wymiary.Wymiary.sumMasa * 5.20m, 2), dach.wymiary.Wymiary.sumWartoscZ);
                 Assert.Equal(2.00m, dach.dach.doplataFolia);
                 dach.dach.rabat = 5;
                 Assert.Equal(27.00m, dach.dach.przeliczCene());

@@ -6,13 +6,7 @@ namespace brilebex_lib.Properties {
     internal sealed partial class Settings {
         
         public Settings() {
-            this.SettingsSaving += this.SettingsSavingEventHandler;
-        }
-        
-        private void SettingsSavingEventHandler(object sender, System.ComponentModel.CancelEventArgs e) {
-            foreach (System.Configuration.SettingsProperty ustawienie in this.Properties) {
-                this[ustawienie.Name] = this[ustawienie.Name];
-            }
+            this.SettingsSaving += Ustawienia.PrzypiszWszystkie;
         }
     }
 }
