@@ -48,7 +48,7 @@ sealed class Baza
         {
             using var k = con.CreateCommand();
             k.CommandText = "begin;\n" + File.ReadAllText(Path.Combine(katalog, "schema.sql")) + "\n"
-                + File.ReadAllText(Path.Combine(katalog, "data.sql")) + "\ndrop table if exists temp.Dzis;\ncommit;";
+                + File.ReadAllText(Path.Combine(katalog, "data.sql")) + "\ncommit;";
             k.ExecuteNonQuery();
             Console.WriteLine($"XLSerwer: created {plik} from schema.sql and data.sql");
         }
@@ -73,11 +73,8 @@ sealed class Baza
                     string slowo = Tsql.Pierwsze(t);
                     if (slowo is "EXEC" or "EXECUTE")
                         foreach (var s in Tsql.Instrukcje(Tsql.Wywolanie(t, par.Keys))) Uruchom(string.Concat(s), par, wyniki);
-                    else if (slowo is "SET" or "USE" or "BEGIN" or "COMMIT" or "ROLLBACK" or "PRINT")
-                        wyniki.Add(new Wynik()); // session settings and transactions: nothing to do here
                     else
                         Uruchom(Tsql.Przepisz(t, par.Keys), par, wyniki);
-                    if (slowo is "CREATE" or "ALTER" or "DROP") typy.Clear();
                 }
             }
             catch (Exception e)
@@ -99,7 +96,7 @@ sealed class Baza
         {
             Polecenie = Tsql.Pierwsze(Tsql.Tokeny(sql)) switch
             {
-                "SELECT" or "WITH" => 0xC1, "INSERT" => 0xC3, "UPDATE" => 0xC5, "DELETE" => 0xC4, _ => 0
+                "SELECT" => 0xC1, "INSERT" => 0xC3, "UPDATE" => 0xC5, "DELETE" => 0xC4, _ => 0
             }
         };
         if (r.FieldCount > 0) Zbierz(r, w);
@@ -111,8 +108,6 @@ sealed class Baza
     {
         null => DBNull.Value,
         decimal m => (double)m,
-        float f => (double)f,
-        DateTime t => t.ToString("yyyy-MM-dd HH:mm:ss.fff", CultureInfo.InvariantCulture),
         _ => v,
     };
 

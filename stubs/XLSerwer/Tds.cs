@@ -1,5 +1,5 @@
 // Stand-in for the XL ERP's SQL Server: the TDS 7.4 side of one client connection (PRELOGIN without TLS,
-// LOGIN7 with any SQL login, SQL batches, RPC sp_executesql, TM requests, attention) and the reply tokens.
+// LOGIN7 with any SQL login, SQL batches, RPC sp_executesql, attention) and the reply tokens.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -43,7 +43,6 @@ sealed class Sesja
                             break;
                         case 0x01: Wyslij(Batch(d)); break;
                         case 0x03: Wyslij(Rpc(d)); break;
-                        case 0x0E: Wyslij(Tm(d)); break;
                         case 0x06: { var o = new Odp(); o.Done(0xFD, 0x20, 0, 0); Wyslij(o); break; }
                         default: Console.Error.WriteLine($"XLSerwer: unknown packet type 0x{typ:X2}"); return;
                     }
@@ -158,12 +157,7 @@ sealed class Sesja
                     sql = (string)wartosci[0];
                     for (int i = 2; i < wartosci.Count; i++) par[nazwy[i]] = wartosci[i];
                 }
-                else if (proc != null) // a stored procedure by name: its parameters in their order
-                {
-                    sql = "exec " + proc + " " + string.Join(", ", nazwy);
-                    for (int i = 0; i < wartosci.Count; i++) par[nazwy[i]] = wartosci[i];
-                }
-                else throw new NotSupportedException($"RPC procedure id {id} is not supported by XLSerwer");
+                else throw new NotSupportedException($"RPC procedure {proc ?? id.ToString()} is not supported by XLSerwer");
                 w = baza.Wykonaj(sql, par);
             }
             catch (Exception e)
@@ -177,18 +171,6 @@ sealed class Sesja
         return o;
     }
 
-    static Odp Tm(byte[] d)
-    {
-        // transactions are acknowledged only: every command runs on its own in the shared SQLite connection
-        int typ = BitConverter.ToUInt16(d, BitConverter.ToInt32(d, 0));
-        var o = new Odp();
-        byte[] opis = BitConverter.GetBytes(1L), nic = Array.Empty<byte>();
-        if (typ == 5) o.Env(8, opis, nic);
-        else if (typ == 7) o.Env(9, nic, opis);
-        else if (typ == 8) o.Env(10, nic, opis);
-        o.Done(0xFD, 0, 0, 0);
-        return o;
-    }
 
     // DONE (batch) or DONEINPROC + RETURNSTATUS + DONEPROC (RPC) after each statement's result
     void Wyniki(Odp o, List<Wynik> wyniki, bool rpc)
@@ -283,22 +265,13 @@ sealed class Sesja
         int typ = r.ReadByte();
         switch (typ)
         {
-            case 0x26: case 0x68: case 0x6D: case 0x6E: case 0x6F: case 0x24: // INTN BITN FLTN MONEYN DATETIMN GUID
+            case 0x26: // INTN
             {
                 r.ReadByte();
                 int n = r.ReadByte();
                 if (n == 0) return null;
                 var b = r.ReadBytes(n);
-                return typ switch
-                {
-                    0x26 or 0x68 => n switch { 1 => (long)b[0], 2 => BitConverter.ToInt16(b), 4 => BitConverter.ToInt32(b), _ => BitConverter.ToInt64(b) },
-                    0x6D => n == 4 ? BitConverter.ToSingle(b) : BitConverter.ToDouble(b),
-                    0x6E => (n == 4 ? BitConverter.ToInt32(b) : (long)BitConverter.ToInt32(b) << 32 | BitConverter.ToUInt32(b, 4)) / 10000m,
-                    0x6F => n == 4
-                        ? new DateTime(1900, 1, 1).AddDays(BitConverter.ToUInt16(b)).AddMinutes(BitConverter.ToUInt16(b, 2))
-                        : new DateTime(1900, 1, 1).AddDays(BitConverter.ToInt32(b)).AddMilliseconds(Math.Round(BitConverter.ToUInt32(b, 4) * 10 / 3.0)),
-                    _ => new Guid(b).ToString(),
-                };
+                return n switch { 1 => (long)b[0], 2 => BitConverter.ToInt16(b), 4 => BitConverter.ToInt32(b), _ => BitConverter.ToInt64(b) };
             }
             case 0x6A: case 0x6C: // DECIMALN NUMERICN
             {
@@ -311,34 +284,23 @@ sealed class Sesja
                 r.ReadBytes(n - 1).CopyTo(b, 0);
                 return new decimal(BitConverter.ToInt32(b, 0), BitConverter.ToInt32(b, 4), BitConverter.ToInt32(b, 8), ujemna, skala);
             }
-            case 0x28: case 0x2A: // DATEN DATETIME2N
-            {
-                int skala = typ == 0x2A ? r.ReadByte() : 0;
-                int n = r.ReadByte();
-                if (n == 0) return null;
-                var b = r.ReadBytes(n);
-                long czas = 0;
-                for (int i = n - 4; i >= 0; i--) czas = czas << 8 | b[i];
-                return DateTime.MinValue.AddDays(b[n - 3] | b[n - 2] << 8 | b[n - 1] << 16).AddTicks(czas * (long)Math.Pow(10, 7 - skala));
-            }
-            case 0xA7: case 0xAF: case 0xE7: case 0xEF: case 0xA5: case 0xAD: // (N)VARCHAR (N)CHAR VARBINARY BINARY
+            case 0xA7: case 0xAF: case 0xE7: case 0xEF: // (N)VARCHAR (N)CHAR
             {
                 int max = r.ReadUInt16();
-                if (typ is 0xA7 or 0xAF or 0xE7 or 0xEF) r.ReadBytes(5); // collation
+                r.ReadBytes(5); // collation
                 byte[] b;
                 if (max == 0xFFFF) b = Plp(r);
                 else { int n = r.ReadUInt16(); b = n == 0xFFFF ? null : r.ReadBytes(n); }
                 if (b == null) return null;
-                return typ switch { 0xE7 or 0xEF => Encoding.Unicode.GetString(b), 0xA7 or 0xAF => Cp1250.GetString(b), _ => b };
+                return typ is 0xE7 or 0xEF ? Encoding.Unicode.GetString(b) : Cp1250.GetString(b);
             }
-            case 0x22: case 0x23: case 0x63: // IMAGE TEXT NTEXT (SqlClient sends statements over 4000 characters as NTEXT)
+            case 0x63: // NTEXT (SqlClient sends statements over 4000 characters as NTEXT)
             {
                 r.ReadInt32();
-                if (typ != 0x22) r.ReadBytes(5); // collation
+                r.ReadBytes(5); // collation
                 int n = r.ReadInt32();
                 if (n < 0) return null;
-                var b = r.ReadBytes(n);
-                return typ switch { 0x63 => Encoding.Unicode.GetString(b), 0x23 => Cp1250.GetString(b), _ => b };
+                return Encoding.Unicode.GetString(r.ReadBytes(n));
             }
             default: throw new NotSupportedException($"XLSerwer does not read parameters of TDS type 0x{typ:X2}");
         }

@@ -1,5 +1,5 @@
 // Stand-in for the XL ERP's SQL Server: T-SQL to SQLite. A small tokenizer (string literals stay untouched)
-// and the rewrites: [x], ISNULL, CDN.Function(...), table functions, exec of procedures, GETDATE, SCOPE_IDENTITY.
+// and the rewrites: ISNULL, CDN.Function(...), table functions, exec of procedures.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -95,17 +95,9 @@ static class Tsql
                 }
                 if (Funkcje.Skalarne.Contains(nazwa)) { sb.Append("cdn_").Append(nazwa); i = f; continue; }
             }
-            if (s[0] == '[') sb.Append('"').Append(Nazwa(s).Replace("\"", "\"\"")).Append('"');
-            else if (s.Length > 1 && s[0] is 'N' or 'n' && s[1] == '\'') sb.Append(s, 1, s.Length - 1);
-            else if (char.IsDigit(s[0]) || s[0] == '.' && s.Length > 1)
+            if (char.IsDigit(s[0]) || s[0] == '.' && s.Length > 1)
                 sb.Append(s).Append(Slowo(Na(t, i + 1)) ? " " : ""); // "0and" -> "0 and"
             else if (u == "ISNULL" && Na(t, n) == "(") sb.Append("IFNULL");
-            else if (u is "GETDATE" or "SCOPE_IDENTITY" && Na(t, n) == "(" && Na(t, Dalej(t, n)) == ")")
-            {
-                sb.Append(u == "GETDATE" ? "datetime('now','localtime')" : "last_insert_rowid()");
-                i = Dalej(t, n);
-            }
-            else if (u == "@@IDENTITY") sb.Append("last_insert_rowid()");
             else if (s[0] == '@') sb.Append(par.FirstOrDefault(x => string.Equals(x, s, StringComparison.OrdinalIgnoreCase)) ?? s);
             else sb.Append(s);
         }
@@ -116,7 +108,6 @@ static class Tsql
     public static string Wywolanie(List<string> t, ICollection<string> par)
     {
         int i = Dalej(t, Dalej(t, -1));
-        if (Na(t, i).StartsWith('@') && Na(t, Dalej(t, i)) == "=") i = Dalej(t, Dalej(t, i)); // exec @status = Proc
         string nazwa = Nazwa(Na(t, i));
         while (Na(t, Dalej(t, i)) == ".") { i = Dalej(t, Dalej(t, i)); nazwa = Nazwa(Na(t, i)); }
         if (!Funkcje.Procedury.TryGetValue(nazwa, out var proc))
@@ -141,7 +132,7 @@ static class Tsql
             string s = i < z ? t[i] : ",";
             g += s == "(" ? 1 : s == ")" ? -1 : 0;
             if (s != "," || g > 0) continue;
-            wynik.Add(Przepisz(t.GetRange(start, i - start).Where(x => !x.Equals("OUTPUT", StringComparison.OrdinalIgnoreCase)).ToList(), par).Trim());
+            wynik.Add(Przepisz(t.GetRange(start, i - start), par).Trim());
             start = i + 1;
         }
         return wynik;

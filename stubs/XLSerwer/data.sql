@@ -169,3 +169,5 @@ insert into CDN.TraPlat values
  (2034, 2, 2, 960.14, 0, (select D from temp.Dzis) - 10, 'PLN'),
  (2033, 3, 3, 3157.52, 0, (select D from temp.Dzis) + 25, 'PLN'),
  (2033, 4, 1, 2164.80, 0, (select D from temp.Dzis) - 46, 'PLN');
+
+drop table temp.Dzis;

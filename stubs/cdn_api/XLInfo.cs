@@ -84,7 +84,7 @@ namespace cdn_api
     {
         public int Wersja, Typ, Tryb, ZamTyp, ZamFirma, ZamNumer;
         // output
-        public int GIDTyp, GIDFirma, GIDNumer, GIDLp;
+        public int GIDNumer;
     }
 
     public class XLVatInfo_20170
@@ -95,7 +95,7 @@ namespace cdn_api
 
     public class XLZamkniecieDokumentuInfo_20170
     {
-        public int Wersja, TrybZamkniecia;
+        public int Wersja;
         // output
         public int GidTyp, GidFirma, GidNumer, GidLp;
     }
@@ -105,11 +105,11 @@ namespace cdn_api
         public int Wersja, Typ, Tryb;
         public string Magazyn;
         // output
-        public int GIDTyp, GIDFirma, GIDNumer, GIDLp;
+        public int GIDNumer;
     }
 
     public class XLZamkniecieDokumentuMagInfo_20170
     {
-        public int Wersja, TrybZamkniecia;
+        public int Wersja;
     }
 }

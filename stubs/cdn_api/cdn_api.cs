@@ -43,7 +43,7 @@ namespace cdn_api
             { 1207, "Nieprawidłowa cena lub rabat" },
             { 1304, "Brak pozycji o podanym numerze" }, { 1404, "Nieprawidłowy tryb zamknięcia" }, { 1504, "Nieprawidłowa kwota płatności" },
             { 2004, "Nieobsługiwany typ dokumentu" }, { 2005, "Zamówienie nie istnieje" }, { 2006, "Brak serii dokumentu" },
-            { 2104, "Nieprawidłowa wartość" }, { 2204, "Nieprawidłowy tryb zamknięcia" },
+            { 2104, "Nieprawidłowa wartość" },
             { 3004, "Nieznana klasa atrybutu" }, { 3005, "Obiekt, do którego dodawany jest atrybut, nie istnieje" },
             { 4004, "Nieobsługiwany typ GID" }, { 4005, "Nie znaleziono rekordu o podanym GID" },
             { 5004, "Nieobsługiwany typ dokumentu magazynowego" }, { 5005, "Nieznany magazyn" }, { 5006, "Brak serii dokumentu" },
@@ -241,8 +241,6 @@ namespace cdn_api
                     jest = Row(c, "select ZaE_GIDLp from CDN.ZamElem where ZaE_GIDNumer = @n and ZaE_GIDLp = @lp", "@n", info.GIDNumer, "@lp", info.GIDLp) != null;
                 else if (info.GIDTyp == 960)
                     jest = Row(c, "select ZaN_GIDNumer from CDN.ZamNag where ZaN_GIDNumer = @n", "@n", info.GIDNumer) != null;
-                else if (info.GIDTyp == 16)
-                    jest = Row(c, "select Twr_GIDNumer from CDN.TwrKarty where Twr_GIDNumer = @n", "@n", info.GIDNumer) != null;
                 if (!jest) return 5;
                 Exec(c, "delete from CDN.Atrybuty where Atr_ObiTyp = @t and Atr_ObiNumer = @n and Atr_ObiLp = @lp and Atr_AtkId = @k",
                     "@t", info.GIDTyp, "@n", info.GIDNumer, "@lp", info.GIDLp, "@k", atk);
@@ -315,7 +313,7 @@ namespace cdn_api
                     "TrN_TrNNumer", nr, "TrN_TrNRok", rok, "TrN_Stan", 1, "TrN_KntNumer", knt, "TrN_Data2", Dzis(), "TrN_Waluta", wal, "TrN_FrsID", frs,
                     "TrN_OpeNumer", s.Ope, "TrN_ZamTyp", zam ? (info.ZamTyp != 0 ? info.ZamTyp : 960) : 0,
                     "TrN_ZamFirma", zam ? (info.ZamFirma != 0 ? info.ZamFirma : firma) : 0, "TrN_ZamNumer", info.ZamNumer);
-                info.GIDTyp = info.Typ; info.GIDFirma = firma; info.GIDNumer = gid; info.GIDLp = 0;
+                info.GIDNumer = gid;
                 uchwyt = NowyUchwyt(TRA, sesja, info.Typ, firma, gid, info.Tryb);
                 return 0;
             });
@@ -337,13 +335,11 @@ namespace cdn_api
             });
         }
 
-        // TrybZamkniecia 0 or 1: stays a draft (1), 2: approved (2)
+        // the document stays a draft (TrN_Stan 1)
         public static int XLZamknijDokument(int id, XLZamkniecieDokumentuInfo_20170 info)
         {
             return NaUchwycie(id, TRA, (u, s, c) =>
             {
-                if (info.TrybZamkniecia < 0 || info.TrybZamkniecia > 2) return 4;
-                Exec(c, "update CDN.TraNag set TrN_Stan = @s where TrN_GIDNumer = @n", "@s", info.TrybZamkniecia == 2 ? 2 : 1, "@n", u.Numer);
                 info.GidTyp = u.Typ; info.GidFirma = u.Firma; info.GidNumer = u.Numer; info.GidLp = 0;
                 Uchwyty.Remove(id);
                 return 0;
@@ -368,7 +364,7 @@ namespace cdn_api
                     "@s", seria, "@r", rok));
                 Wstaw(c, "CDN.MagNag", "MaN_GIDTyp", 1601, "MaN_GIDFirma", firma, "MaN_GIDNumer", gid, "MaN_Seria", seria, "MaN_Numer", nr,
                     "MaN_Rok", rok, "MaN_Stan", 1, "MaN_Magazyn", Pusty(info.Magazyn), "MaN_Data", Dzis(), "MaN_OpeNumer", s.Ope);
-                info.GIDTyp = 1601; info.GIDFirma = firma; info.GIDNumer = gid; info.GIDLp = 0;
+                info.GIDNumer = gid;
                 uchwyt = NowyUchwyt(MAG, sesja, 1601, firma, gid, info.Tryb);
                 return 0;
             });
@@ -380,7 +376,6 @@ namespace cdn_api
         {
             return NaUchwycie(id, MAG, (u, s, c) =>
             {
-                if (info.TrybZamkniecia == 2) Exec(c, "update CDN.MagNag set MaN_Stan = 2 where MaN_GIDNumer = @n", "@n", u.Numer);
                 Uchwyty.Remove(id);
                 return 0;
             });
