@@ -74,9 +74,13 @@ namespace brilebex_lib
                 return sumWartosc - sumWartoscZ;
             }
 
+            /// <summary>
+            /// Wiersze liczone i zapisywane: bez usuniętych, niedodanych i pustych (bez arkuszy i długości).
+            /// </summary>
             private IEnumerable<WymiaryRow> wiersze()
             {
-                return this.Rows.Cast<WymiaryRow>().Where(r => r.RowState != DataRowState.Deleted && r.RowState != DataRowState.Detached);
+                return this.Rows.Cast<WymiaryRow>().Where(r => r.RowState != DataRowState.Deleted && r.RowState != DataRowState.Detached
+                    && !(r.IsNull("arkusze") && r.IsNull("długość")));
             }
 
             private decimal ilosc(WymiaryRow r)

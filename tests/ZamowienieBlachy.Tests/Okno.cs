@@ -96,12 +96,29 @@ namespace ZamowienieBlachy.Tests
             if (numer > 0)
                 Wywolaj("bNowyDach_Click");
             DachPanel dp = Dach(numer);
+            Pole<TabControl>("tabControl1").SelectedIndex = numer + 2;
             dp.blKod.setGid((ulong)blacha);
             for (int i = 0; i < wiersze.Length; i += 2)
-                dp.wymiary.Wymiary.Rows.Add(null, (int)wiersze[i], wiersze[i + 1]);
+                Wpisz(dp.WymiaryDGV, (int)wiersze[i], wiersze[i + 1]);
             dp.wymiary.Wymiary.przeliczWszystko();
             Wywolaj("przeliczNaglowek");
             return dp;
+        }
+
+        /// <summary>
+        /// Wiersz wpisany w linii nowego wiersza jak z klawiatury: klawisz zaczyna edycję arkuszy, potem długość.
+        /// </summary>
+        static void Wpisz(DataGridView g, int arkusze, decimal dlugosc)
+        {
+            g.CurrentCell = g.Rows[g.NewRowIndex].Cells[1];
+            object[] klawisz = { Message.Create(g.Handle, 0x100, (IntPtr)Keys.D1, IntPtr.Zero) };
+            typeof(DataGridView).GetMethod("ProcessKeyEventArgs", F).Invoke(g, klawisz);
+            g.EditingControl.Text = arkusze.ToString();
+            g.EndEdit();
+            g.CurrentCell = g.CurrentRow.Cells[2];
+            g.BeginEdit(true);
+            g.EditingControl.Text = dlugosc.ToString();
+            g.EndEdit();
         }
 
         public string Tekst(string kontrolka)

@@ -42,7 +42,11 @@ namespace ZamowienieBlachy.Tests
             Assert.Equal(Math.Round(83.78m * 4.3m, 2), w.sumMasa);
             Assert.Equal(w.subWartoscCennik - w.sumWartosc, w.sumRabat);
             Assert.Equal(w.sumWartosc - Math.Round(w.sumMasa * 5m, 2), w.marza());
+            w.Rows.Add();
+            w.przeliczWszystko();
+            Assert.Equal(2, w.ilePozycji);
             w.sortuj();
+            Assert.Equal(2, w.Count);
             Assert.Equal(13m, ((dsWymiary.WymiaryRow)w.Rows[0]).długość);
             var parapet = Wymiary(true, 4, 1.2m);
             Assert.Equal(Math.Round(4.8m * 28.42m, 2), parapet.sumWartosc);
