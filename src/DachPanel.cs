@@ -149,7 +149,7 @@ namespace ZamowienieBlachy
                 // with the previous product's length limit, weight or price.
                 wymiary.Wymiary.maxDlugosc = dach.bl.maxDlugosc;
                 wymiary.Wymiary.m2Kg = dach.bl.waga;
-                wymiary.Wymiary.cena = dach.cenaZdoplata;
+                wymiary.Wymiary.cena = dach.cena;
                 wymiary.Wymiary.cenaCennik = dach.cenaZdoplata;
 
                 wymiary.Wymiary.parapet = dach.bl.parapet;
@@ -239,9 +239,13 @@ namespace ZamowienieBlachy
                   
                 if (!dach.nowy && dach.wymiary.Wymiary.Count > 0)
                 {
-                    // An opened roof brings its rows into the panel at once, so the order's totals count it,
+                    // An opened roof brings its rows and options into the panel at once, so the order's totals count it,
                     // and keeps its discount on the current list price.
                     wymiary.Wymiary.merge(dach.wymiary.Wymiary);
+                    (dach.foliowac ? FTak : FNie).Checked = true;
+                    cbFilc.Checked = dach.filc;
+                    tbOpis.Text = dach.Opis;
+                    cbKolor2.Text = dach.Kolor2;
                     wRabat.Text = rabat.ToString();
                     Przelicz_Click(this, null);
                 }

@@ -82,7 +82,7 @@ namespace ZamowienieBlachy
                 this.NB = NB;
                 odswiezHistorie();
             }
-            // Hide ends the modal loop. wartosc is then the result, and 0 means Zamknij or Escape.
+            // Close ends the modal loop. wartosc is then the result, and 0 means Zamknij or Escape.
             ShowDialog();
             return wartosc;
         }
@@ -90,7 +90,7 @@ namespace ZamowienieBlachy
         private void bZamknij_Click(object sender, EventArgs e)
         {
             wartosc = 0.0M;
-            this.Hide();
+            this.Close();
         }
 
         private void HistoriaCen_KeyDown(object sender, KeyEventArgs e)
@@ -98,7 +98,7 @@ namespace ZamowienieBlachy
             if(e.KeyCode == Keys.Escape)
             {
                 wartosc = 0.0M;
-                this.Hide();
+                this.Close();
             }
         }
 
@@ -117,9 +117,9 @@ namespace ZamowienieBlachy
         private void HistoriaCen_FormClosing(object sender, FormClosingEventArgs e)
         {
             this.Hide();
-            // Cancelling the close keeps this instance and its loaded rows for the next
-            // pokazHistorie call.
-            e.Cancel = true;
+            // A modal close goes through (so the windows it disabled take input again); the instance and its
+            // loaded rows stay for the next pokazHistorie call.
+            e.Cancel = !Modal;
         }
 
         private void dgvLista_CellContentDoubleClick(object sender, DataGridViewCellEventArgs e)
@@ -129,7 +129,7 @@ namespace ZamowienieBlachy
             {
                 Historia.HistoriaRow r = ((Historia.HistoriaRow)((DataRowView)HistoraCenDGV.Rows[e.RowIndex].DataBoundItem).Row);
                 wartosc = r.Cena ;
-                this.Hide();
+                this.Close();
             }
         }
 
@@ -140,7 +140,7 @@ namespace ZamowienieBlachy
                 // With no selected row the exception is swallowed and the dialog stays open.
                 Historia.HistoriaRow r = ((Historia.HistoriaRow)((DataRowView)HistoraCenDGV.SelectedRows[0].DataBoundItem).Row);
                 wartosc = r.Cena;
-                this.Hide();
+                this.Close();
             }catch(Exception)
             {}
         }

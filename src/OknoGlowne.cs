@@ -343,6 +343,8 @@ namespace ZamowienieBlachy
             this.Text = "Zamówienie Dachu - NOWE ZAMÓWIENIE";
             // A new order defaults to delivery tomorrow, in PLN, with one empty roof tab.
             dtpDataRealizacji.Value = DateTime.Today.AddDays(1);
+            // The picker raises ValueChanged only on a change, so a second new order would keep no date.
+            dtpDataRealizacji_ValueChanged(this, EventArgs.Empty);
             dtpDataRealizacji.Visible = true;
             lDataREalizacji.Visible = true;
             cbWaluta.Text = "PLN";
@@ -576,6 +578,8 @@ namespace ZamowienieBlachy
         {
             kntKod.setGid((ulong)zamowienie.naglowek.KntGID);
             aktualizujDokumentNagInfo();
+            if (zamowienie.naglowek.realizacjaClarion != 0)
+                dtpDataRealizacji.Value = zamowienie.naglowek.realizacja;
 
             // Rows are merged into the cleared window dataset, so after opening a file the window
             // and the order hold separate tables. aktualizujZam later hands the window's dataset

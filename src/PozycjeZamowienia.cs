@@ -37,7 +37,7 @@ namespace ZamowienieBlachy
         {
             public PozycjeWidokDataTable() : base("PozycjeWidok")
             {
-                kolumna("Znaczenia", typeof(string));
+                kolumna("Znaczenia", typeof(bool));
                 kolumna("KodTowaru", typeof(string));
                 kolumna("Dach", typeof(int));
                 kolumna("Ilosc", typeof(decimal));

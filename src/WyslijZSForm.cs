@@ -92,6 +92,9 @@ namespace ZamowienieBlachy
 
     private void bWyslij_Click(object sender, EventArgs e)
     {
+      // A tick changed in the grid is still being edited: it is committed before the rows are read.
+      ElementyDoWyslaniaDGV.EndEdit();
+      pozycjeBindingSource.EndEdit();
       // The form stays disabled for the whole send and is enabled again only to be closed at the end.
       this.Enabled = false;
       string KoduzTowaru = string.Empty;
@@ -189,7 +192,7 @@ namespace ZamowienieBlachy
         }
       }
       char TypTowaru = '\0';
-      // Only rows still ticked in the grid are processed, since the check column writes 1 or 0
+      // Only rows still ticked in the grid are processed, since the check column writes true or false
       // into Znaczenia. They are sorted by Typ. The rows are grouped by product and roof number,
       // and each group is expanded into its lines below.
       foreach (PozycjeZamowienia.PozycjeWidokRow drZW in this.pozycjeZamowienia.PozycjeWidok.Select("Znaczenia = 1", "Typ"))

@@ -78,7 +78,8 @@ namespace brilebex_lib
         /// <summary>pozycja 0 to conn; kolejne tworzy createConnection</summary>
         public List<SqlConnection> connList = new List<SqlConnection>();
 
-        private string haslo = string.Empty;
+        /// <summary>hasło ostatniego logowania do bazy; null, gdy nieznane (start lub logowanie off-line)</summary>
+        private string haslo = null;
         private bool logowanieTymczasowe = false;
 
         private XLSession()
@@ -99,13 +100,13 @@ namespace brilebex_lib
         }
 
         /// <summary>
-        /// Okno logowania (operator, hasło, tryb); powtarza je aż do udanego logowania albo rezygnacji.
+        /// Okno logowania (operator, hasło, tryb: domyślnie ostatni); powtarza je aż do udanego logowania albo rezygnacji.
         /// </summary>
-        public bool login()
+        public bool login(int tryb = -1)
         {
             LogowanieForm f = new LogowanieForm();
             f.tOperator.Text = Properties.Settings.Default.Operator;
-            f.cbTryb.SelectedIndex = Properties.Settings.Default.TrybLogowania;
+            f.cbTryb.SelectedIndex = tryb < 0 ? Properties.Settings.Default.TrybLogowania : tryb;
             while (f.ShowDialog() == DialogResult.OK)
             {
                 bool ok;
@@ -210,8 +211,8 @@ namespace brilebex_lib
 
         public bool logujXL()
         {
-            if (uzytkownicy == null)
-                return login();
+            if (uzytkownicy == null || haslo == null)
+                return login(0);
             return logujXL(uzytkownicy.currentUser.KOD, haslo);
         }
 
@@ -227,8 +228,8 @@ namespace brilebex_lib
 
         public bool logujLight()
         {
-            if (uzytkownicy == null)
-                return login();
+            if (uzytkownicy == null || haslo == null)
+                return login(1);
             return logujLight(uzytkownicy.currentUser.KOD, haslo);
         }
 
@@ -261,6 +262,7 @@ namespace brilebex_lib
                 uzytkownicy = new Uzytkownicy();
                 uzytkownicy.currentUser.KOD = operatorKod;
                 uzytkownicy.currentUser.Nazwisko = operatorKod;
+                haslo = null;
             }
             zmianaLogowania();
             return true;

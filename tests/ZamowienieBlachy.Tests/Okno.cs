@@ -121,6 +121,12 @@ namespace ZamowienieBlachy.Tests
             g.EndEdit();
         }
 
+        /// <summary>Kontrolka okna lub panelu wyszukana po nazwie.</summary>
+        public static T Kontrolka<T>(Control c, string nazwa) where T : Control
+        {
+            return (T)c.Controls.Find(nazwa, true)[0];
+        }
+
         public string Tekst(string kontrolka)
         {
             return Pole<Control>(kontrolka).Text;

@@ -19,7 +19,7 @@ namespace ZamowienieBlachy.Tests
             return XLSession.XS.getSqlSingleValue(zapytanie);
         }
 
-        static DialogResult Kliknij(Form f, string przycisk)
+        public static DialogResult Kliknij(Form f, string przycisk)
         {
             Control c = f.Controls.Find(przycisk, true).FirstOrDefault() ?? (Control)f.GetType().GetField(przycisk, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(f);
             ((Button)c).PerformClick();
@@ -58,6 +58,40 @@ namespace ZamowienieBlachy.Tests
                 Assert.False(wynik);
                 Assert.Contains(okna, t => t.Contains("wymaga połączenia"));
                 Assert.True(XLSession.XS.logujXL("ADMIN", "admin"));
+            }
+        }
+
+        [Fact]
+        public void ZOffLineDoXLOknoLogowaniaPytaOHaslo()
+        {
+            XLSession sesja = XLSession.XS;
+            XLSession.XS = (XLSession)Activator.CreateInstance(typeof(XLSession), true);
+            brilebex_lib.Properties.Settings.Default.TrybLogowania = 2;
+            try
+            {
+                using (Okno o = new Okno())
+                {
+                    Assert.Equal("off-line Login", o.Pole<ToolStripSplitButton>("statusPolaczenia").Text);
+                    string haslo = "zle";
+                    var okna = o.Wywolaj(f =>
+                    {
+                        LogowanieForm l = f as LogowanieForm;
+                        if (l != null)
+                        {
+                            Assert.Equal(0, l.cbTryb.SelectedIndex);
+                            l.tHaslo.Text = haslo;
+                            haslo = "admin";
+                        }
+                        return DialogResult.OK;
+                    }, "xLLoginToolStripMenuItem_Click");
+                    Assert.Contains(okna, t => t.Contains("Nieprawidłowy operator lub hasło"));
+                    Assert.Equal("XL Login[CDN_Blachy]", o.Pole<ToolStripSplitButton>("statusPolaczenia").Text);
+                }
+            }
+            finally
+            {
+                brilebex_lib.Properties.Settings.Default.TrybLogowania = 0;
+                XLSession.XS = sesja;
             }
         }
 
@@ -116,24 +150,51 @@ namespace ZamowienieBlachy.Tests
         }
 
         [Fact]
-        public void WysylkaIstniejacegoZSWybranegoZListyXL()
+        public void WysylkaIstniejacegoZSWybranegoZListyXLTylkoZaznaczonychPozycji()
         {
             using (Okno o = new Okno())
             {
-                int proby = 0;
-                var okna = o.Wywolaj(f =>
+                WyslijZSForm pierwsze = null;
+                PozycjeZamowienia ponownie = null;
+                Func<Form, DialogResult> wybierzZS1 = f =>
                 {
-                    if (f.Text == "XL - Zamówienia" && proby++ < 30)
+                    if (f.Text == "XL - Zamówienia")
                     {
                         Kontrolki<TextBox>(f).First().Text = "CEN/1/";
                         Kontrolki<Button>(f).First(b => b.Text == "Wybierz").PerformClick();
                         return DialogResult.None;
                     }
-                    return DialogResult.Cancel;
-                }, "mWyslij_Click");
+                    WyslijZSForm w = f as WyslijZSForm;
+                    if (w == null || w == pierwsze)
+                        return w == null ? DialogResult.Cancel : DialogResult.None;
+                    if (pierwsze != null)
+                    {
+                        ponownie = (PozycjeZamowienia)typeof(WyslijZSForm).GetField("pozycjeZamowienia", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(w);
+                        return DialogResult.Cancel;
+                    }
+                    pierwsze = w;
+                    DataGridView g = Kontrolki<DataGridView>(w).First();
+                    Kliknij(g, g.Rows.Cast<DataGridViewRow>().Single(r => r.Cells["KodTowaru"].Value.ToString() == "BL.T18K.RAL8017").Index);
+                    Kontrolki<RadioButton>(w).First(r => r.Text == "Tak").Checked = true;
+                    return Kliknij(w, "bWyslij");
+                };
+                var okna = o.Wywolaj(wybierzZS1, "mWyslij_Click");
                 Assert.Contains(okna, t => t.StartsWith("ZS-1/"));
                 Assert.Null(o.Zamowienie);
+                Assert.Equal("ZWT", Sql("select ZaN_ZamSeria from CDN.ZamNag n join CDN.ZamZamLinki l on l.ZZL_ZZGidNumer = n.ZaN_GIDNumer where l.ZZL_ZSGidNumer = 1"));
+                Assert.Equal("0", Sql("select count(*) from CDN.ZamNag where ZaN_ZamTyp = 1152 and ZaN_ZrdNumer = 1 and ZaN_ZamSeria = 'ZWB'"));
+                o.Wywolaj(wybierzZS1, "mWyslij_Click");
+                Assert.Equal("BL.T18K.RAL8017", ponownie.PozycjeWidok.Cast<PozycjeZamowienia.PozycjeWidokRow>().Single().KodTowaru);
             }
+        }
+
+        /// <summary>Klik w pole wyboru pierwszej kolumny wiersza, jak myszą.</summary>
+        static void Kliknij(DataGridView g, int wiersz)
+        {
+            System.Drawing.Rectangle r = g.GetCellDisplayRectangle(0, wiersz, false);
+            MouseEventArgs m = new MouseEventArgs(MouseButtons.Left, 1, r.X + r.Width / 2, r.Y + r.Height / 2, 0);
+            foreach (string zdarzenie in new[] { "OnMouseDown", "OnMouseUp", "OnMouseClick" })
+                typeof(DataGridView).GetMethod(zdarzenie, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(g, new object[] { m });
         }
 
         static System.Collections.Generic.IEnumerable<T> Kontrolki<T>(Control c)

@@ -23,6 +23,8 @@ namespace ZamowienieBlachy.Tests
                 Assert.Equal(DateTime.Today.AddDays(1), o.Pole<DateTimePicker>("dtpDataRealizacji").Value.Date);
                 Assert.Equal("PLN", o.Tekst("cbWaluta"));
                 Assert.Single(o.Zamowienie.dachy);
+                o.Wywolaj(f => DialogResult.No, "ShowNewForm");
+                Assert.Equal(DateTime.Today.AddDays(1), o.Zamowienie.naglowek.realizacja);
             }
         }
 
@@ -118,6 +120,25 @@ namespace ZamowienieBlachy.Tests
                 Assert.Equal(96.00m, parapet.wymiary.Wymiary.sumWartosc);
                 Assert.Equal("1", o.Tekst("tIloscParapetow"));
                 Assert.Equal("1", o.Tekst("tIloscDachow"));
+                Okno.Kontrolka<TextBox>(dach, "wRabat").Text = "10";
+                decimal poRabacie = dach.wymiary.Wymiary.sumWartosc;
+                Okno.Kontrolka<RadioButton>(dach, "rbElewacja").Checked = true;
+                Okno.Kontrolka<RadioButton>(dach, "rbDach").Checked = true;
+                Assert.Equal(poRabacie, dach.wymiary.Wymiary.sumWartosc);
+            }
+        }
+
+        [Fact]
+        public void HistoriaCenUstawiaWybranaCeneIOknoZnowuPrzyjmujeWejscie()
+        {
+            using (Okno o = new Okno())
+            {
+                o.NoweZamowienie(3);
+                o.DodajTowar(151, 100);
+                DataGridView pozycje = o.Pole<DataGridView>("PozycjeZamDGV");
+                o.Wywolaj(f => f is HistoriaCen ? XLTesty.Kliknij(f, "bUzyj") : DialogResult.OK, "dataGridView21_CellClick", pozycje, new DataGridViewCellEventArgs(pozycje.Columns["Historia"].Index, 0));
+                Assert.Equal(0.29m, o.Pozycje[0].Cena);
+                Assert.True(o.O.Enabled);
             }
         }
 
@@ -128,18 +149,30 @@ namespace ZamowienieBlachy.Tests
             {
                 o.NoweZamowienie(3);
                 o.DodajTowar(152, 4);
-                o.DodajDach(0, 101, 10, 4.5m).dach.rabat = 0;
+                DachPanel dach = o.DodajDach(0, 102, 10, 4.5m);
+                Okno.Kontrolka<RadioButton>(dach, "FTak").Checked = true;
+                Okno.Kontrolka<CheckBox>(dach, "cbFilc").Checked = true;
+                Okno.Kontrolka<TextBox>(dach, "tbOpis").Text = "Dach nad garażem";
+                Okno.Kontrolka<ComboBox>(dach, "cbKolor2").Text = "R9002";
+                o.Pole<DateTimePicker>("dtpDataRealizacji").Value = DateTime.Today.AddDays(5);
+                o.Wywolaj("przeliczNaglowek");
                 o.Wywolaj("toolSchowek_Click");
                 string plik = o.Zamowienie.path;
                 decimal wartosc = o.Zamowienie.naglowek.wartoscPoRabacie;
                 Assert.True(File.Exists(plik));
                 Zamowienie z = Zamowienie.Deserializuj(plik);
-                Srodowisko.ZOknami(() => { o.Wywolaj(f => DialogResult.No, "Zamknij"); }, f => DialogResult.No);
+                o.Wywolaj(f => DialogResult.No, "ShowNewForm");
                 typeof(OknoGlowne).GetField("zamowienie", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).SetValue(o.O, z);
                 Srodowisko.ZOknami(() => o.Wywolaj("aktualizujOkno"), f => f is PulpitLogistyka.WybierzDostaweForm ? DialogResult.Cancel : DialogResult.OK);
                 Assert.Single(o.Pozycje);
                 Assert.Equal(53.1m, o.Dach(0).wymiary.Wymiary.sumM2);
                 Assert.Equal(wartosc, o.Zamowienie.naglowek.wartoscPoRabacie);
+                Assert.Equal(DateTime.Today.AddDays(5), o.Pole<DateTimePicker>("dtpDataRealizacji").Value.Date);
+                dach = o.Dach(0);
+                Assert.True(Okno.Kontrolka<RadioButton>(dach, "FTak").Checked);
+                Assert.True(Okno.Kontrolka<CheckBox>(dach, "cbFilc").Checked);
+                Assert.Equal("Dach nad garażem", Okno.Kontrolka<TextBox>(dach, "tbOpis").Text);
+                Assert.Equal("R9002", Okno.Kontrolka<ComboBox>(dach, "cbKolor2").Text);
             }
         }
 
