@@ -379,6 +379,7 @@ namespace ZamowienieBlachy
                 wCena.Text = dach.cena.ToString();
 
                 wymiary.Wymiary.cena = dach.cena;
+                wymiary.Wymiary.cenaCennik = dach.cenaZdoplata;
                 wymiary.Wymiary.przeliczWszystko(); 
                 ZmianaTabelki(null, null);
                 
@@ -402,6 +403,7 @@ namespace ZamowienieBlachy
                 wCena.Text = dach.cena.ToString();
 
                 wymiary.Wymiary.cena = dach.cena;
+                wymiary.Wymiary.cenaCennik = dach.cenaZdoplata;
                 wymiary.Wymiary.przeliczWszystko();
                 ZmianaTabelki(null, null);
                 
@@ -747,6 +749,7 @@ namespace ZamowienieBlachy
             wCena.Text = dach.cena.ToString();
 
             wymiary.Wymiary.cena = dach.cena;
+            wymiary.Wymiary.cenaCennik = dach.cenaZdoplata;
             wymiary.Wymiary.przeliczWszystko();
             ZmianaTabelki(null, null);
         }

@@ -156,6 +156,7 @@ namespace ZamowienieBlachy.Tests
                 Okno.Kontrolka<ComboBox>(dach, "cbKolor2").Text = "R9002";
                 o.Pole<DateTimePicker>("dtpDataRealizacji").Value = DateTime.Today.AddDays(5);
                 o.Wywolaj("przeliczNaglowek");
+                Assert.Equal(0m, o.Zamowienie.naglowek.Rabat);
                 o.Wywolaj("toolSchowek_Click");
                 string plik = o.Zamowienie.path;
                 decimal wartosc = o.Zamowienie.naglowek.wartoscPoRabacie;
