@@ -134,6 +134,17 @@ namespace ZamowienieBlachy.Tests
             return r;
         }
 
+        static Zamowienie ZamowienieBlachteam(string mag1, string mag2)
+        {
+            Zamowienie z = Zamowienie.TworzNoweZamowienie();
+            z.pozycje1 = new Pozycje();
+            z.naglowek.KntGID = 3;
+            z.naglowek.KntKod = "BLACHTEAM";
+            z.Mag1 = mag1;
+            z.Mag2 = mag2;
+            return z;
+        }
+
         static string Magazyn(int zs, string kod, string ilosc)
         {
             return XLSession.XS.getSqlSingleValue("select ZaE_Magazyn from CDN.ZamElem where ZaE_GIDNumer = " + zs + " and ZaE_TwrKod = '" + kod + "' and ZaE_Ilosc = " + ilosc);
@@ -142,12 +153,7 @@ namespace ZamowienieBlachy.Tests
         [Fact]
         public void ZapisZSWybieraMagazynWedlugTypuCentrumIProguPlaskiejIRezerwujeDostawe()
         {
-            Zamowienie z = Zamowienie.TworzNoweZamowienie();
-            z.pozycje1 = new Pozycje();
-            z.naglowek.KntGID = 3;
-            z.naglowek.KntKod = "BLACHTEAM";
-            z.Mag1 = "MWG";
-            z.Mag2 = "MWG";
+            Zamowienie z = ZamowienieBlachteam("MWG", "MWG");
             Pozycja(z, 121, "BL.PS.05.RAL8017", "S", 5);
             Pozycja(z, 121, "BL.PS.05.RAL8017", "S", 10);
             Pozycja(z, 131, "OB.GASIOR.RAL8017", "O", 2);
@@ -174,12 +180,7 @@ namespace ZamowienieBlachy.Tests
             Assert.Equal(0, XLSession.XS.zmienCentrum(2));
             try
             {
-                Zamowienie oddzial = Zamowienie.TworzNoweZamowienie();
-                oddzial.pozycje1 = new Pozycje();
-                oddzial.naglowek.KntGID = 3;
-                oddzial.naglowek.KntKod = "BLACHTEAM";
-                oddzial.Mag1 = "KRK";
-                oddzial.Mag2 = "MTW";
+                Zamowienie oddzial = ZamowienieBlachteam("KRK", "MTW");
                 Pozycja(oddzial, 151, "TW.WKRET.48X35", "T", 7);
                 Pozycja(oddzial, 131, "OB.GASIOR.RAL8017", "O", 3);
                 Assert.Equal(0, oddzial.ZapiszZamowienie());

@@ -165,8 +165,10 @@ namespace ZamowienieBlachy.Tests
                         return DialogResult.None;
                     }
                     WyslijZSForm w = f as WyslijZSForm;
-                    if (w == null || w == pierwsze)
-                        return w == null ? DialogResult.Cancel : DialogResult.None;
+                    if (w == null)
+                        return DialogResult.Cancel;
+                    if (w == pierwsze)
+                        return DialogResult.None;
                     if (pierwsze != null)
                     {
                         ponownie = (PozycjeZamowienia)typeof(WyslijZSForm).GetField("pozycjeZamowienia", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(w);
