@@ -162,6 +162,7 @@ namespace ZamowienieBlachy
             {
                 f.ShowDialog();
             }
+            f.Dispose();
             // The same header object, changed in place, is returned.
             return (naglowek);
         }

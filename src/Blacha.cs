@@ -375,27 +375,29 @@ namespace ZamowienieBlachy
                 else
                 {
                     szKrycia = 0;
+                    szKryciaElewacja = 0;
                 }
                 maxDlugosc = currentRow.Wyr_MaxDlugosc;
                 powlokaA = currentRow.Wyr_PowlokaA;
                 powlokaB = currentRow.Wyr_PowlokaB;
                 // The typed row throws on DBNull Sur_ columns, for a product with no coil. The
-                // catch stores 0 and "brak".
+                // catch stores 0, "brak" and no stock.
                 try
                 {
                     KRGIDNumer = currentRow.Sur_GIDNumer;
                     KrKod = currentRow.Sur_Kod;
+                    KrMagKg = currentRow.Sur_Stan;
                 }
                 catch (Exception ex)
                 {
                     KRGIDNumer = 0;
                     KrKod = "brak";
+                    KrMagKg = 0;
                 }
 
                 waga = currentRow.Wyr_Waga;
                 JM = currentRow.Wyr_JM;
                 gatunek = currentRow.Wyr_Gatunek;
-                KrMagKg = currentRow.Sur_Stan;
 
                 // Stock in m2 is kg divided by kg per m2. Example: 1500 kg at 4.5 gives 333.33.
                 // The value -1 marks an unknown weight.
@@ -424,20 +426,22 @@ namespace ZamowienieBlachy
             SqlCommand komenda = new SqlCommand("select CDN.ZamowioneKragKG(@Kod);", XLSession.XS.connList[getIdPolaczenia()]);
             komenda.Parameters.AddWithValue("@Kod", Kod ?? String.Empty);
             komenda.CommandTimeout = 120;
-            // Each pass waits 3 s first. i counts only tries made on an open connection, so while
-            // the connection stays closed the loop keeps waiting. There are at most 10 executions.
+            // Each pass waits 3 s first. i counts every pass, so a connection that stays closed
+            // ends the loop too. There are at most 10 passes.
             int i = 0;
+            bool pobrano = false;
             while (i < 10)
             {
                 System.Threading.Thread.Sleep(3000);
+                i++;
                 if (XLSession.XS.connList[getIdPolaczenia()].State == ConnectionState.Open)
                 {
                     try
                     {
-                        i++;
                         // A null result throws and is retried. DBNull parses to 0. If all tries
-                        // throw, KrZamKg keeps its previous value.
+                        // throw, KrZamKg keeps its previous value and nothing is marked recalculated.
                         decimal.TryParse(komenda.ExecuteScalar().ToString(), out KrZamKg);
+                        pobrano = true;
                     }
                     catch (Exception ex)
                     {
@@ -462,7 +466,7 @@ namespace ZamowienieBlachy
             KrWolneKG = KrMagKg - KrZamKg;
             KrWolneM2 = KrMagM2 - KrZamM2;
             // Set last, so that it marks values that have all been recalculated.
-            przeliczonoZam = true;
+            przeliczonoZam = pobrano;
         }
 
         /// <summary>

@@ -169,10 +169,12 @@ namespace ZamowienieBlachy
             pobierzCeneCennik();
             przeliczDoplate();
             // Only the text TAK (any case) sets foliowac. Any other value leaves it unchanged.
+            // The surcharge is recomputed at once, so the discount below is taken against it.
             string foliowacString = XLSession.XS.getSqlSingleValue("select CDN.AtrWartoscString(960,CDN.GIDFirma()," + zam.naglowek.zamGIDNumer + "," + bl.ZamLp + ",0,'foliować',0,'');").ToUpper();
             if (foliowacString.Equals("TAK"))
             {
                 foliowac = true;
+                przeliczDoplate();
             }
             // The agreed price is read as text, with "." turned into ",". A failed parse sets cena
             // to 0. przeliczRabat then derives rabat from this agreed price.
@@ -251,7 +253,7 @@ namespace ZamowienieBlachy
                     cenaPoczatkowa = bl.currentRow.CenaB;
                 }
             }
-            catch { }
+            catch { cenaPoczatkowa = 0; }
             rabat = 0;
             przeliczDoplate();
             cena = cenaZdoplata;
@@ -316,8 +318,7 @@ namespace ZamowienieBlachy
         /// <returns>Zwraca kopię obiektu - podczas klonowania istnieje możliwość zmian</returns>
         public Dach klon()
         {
-            // The copy has zam null. filc, doplataFilc, Opis, Kolor2 and adresDostawy stay at
-            // their defaults.
+            // The copy has zam null. Opis, Kolor2 and adresDostawy stay at their defaults.
             Dach d = new Dach();
 
             d.wymiary = new dsWymiary();
@@ -327,6 +328,7 @@ namespace ZamowienieBlachy
             d.cenaPoczatkowa = this.cenaPoczatkowa;
             d.cenaZakupuKG = this.cenaZakupuKG;
             d.foliowac = this.foliowac;
+            d.filc = this.filc;
             d.StonaDach = this.StonaDach;
             d.nowy = this.nowy;
             d.BLORIGGID = this.BLORIGGID;
@@ -335,6 +337,7 @@ namespace ZamowienieBlachy
                 d.bl = this.bl.klon();
             }
             d.doplataFolia = doplataFolia;
+            d.doplataFilc = doplataFilc;
             d.cenaZdoplata = cenaZdoplata;
             d.numerDachu = numerDachu;
             d.NB = NB;

@@ -43,7 +43,8 @@ namespace ZamowienieBlachy
         }
         /// <summary>
         /// dach is set before InitializeComponent so that it is available to any handler raised
-        /// during setup. Saved rows are merged before the product is selected by GID.
+        /// during setup. Saved rows are merged before the product is selected by GID. The second
+        /// colours and the row handlers are set as in the other constructor.
         /// </summary>
         public DachPanel(Dach d)
         {
@@ -54,8 +55,16 @@ namespace ZamowienieBlachy
                 wymiary.Wymiary.Merge(d.wymiary.Wymiary);
             
             Blacha.lista.uzupelnijListe(blKod);
+            foreach (dsWyroby.KoloryRow k in Blacha.lista.Kolory)
+            {
+                if (k.Kolor != null && k.Kolor.Length==5)
+                    cbKolor2.Items.Add(k.Kolor);
+            }
             if (brilebex_lib.XLSession.XS.uzytkownicy.currentUser.CenyZ == 0)
                 bCenaZ.Visible = false;
+
+            WymiaryDGV.RowStateChanged += new DataGridViewRowStateChangedEventHandler(GridWymiary_RowStateChanged);
+            WymiaryDGV.RowsAdded += new DataGridViewRowsAddedEventHandler(GridWymiary_RowsAdded);
 
             blKod.setGid(dach.bl.GIDNumer);
         }
@@ -108,13 +117,14 @@ namespace ZamowienieBlachy
                     {
                         dach.StonaDach = false;
                     }
-                    // These product families always get foil. The handler is called directly
-                    // because CheckedChanged fires only on a change, and the surcharge must be
-                    // recalculated even when TAK was already checked.
+                    // These product families always get foil. The handler is called directly when
+                    // TAK was already checked, because CheckedChanged fires only on a change, and the
+                    // surcharge must be recalculated even then.
                     if (dach.bl.Kod.StartsWith("BL.T12K.") || dach.bl.Kod.StartsWith("BL.T18K."))
                     {
+                        if (FTak.Checked)
+                            FTak_CheckedChanged(null, null);
                         FTak.Checked = true;
-                        FTak_CheckedChanged(null, null);
                     }
                 }
                 // Setting these raises rbDach_CheckedChanged, which calls back into this method.
@@ -436,9 +446,9 @@ namespace ZamowienieBlachy
                 }
             }
             Przelicz_Click(this, null);
-            // ZmianaBlachy is raised without a null check, so a handler must be attached before
-            // the product can change.
-            ZmianaBlachy(this, new DachPanelArgs(dach.bl.Kod));
+            // A panel built for an existing roof selects its product before any handler is attached.
+            if (ZmianaBlachy != null)
+                ZmianaBlachy(this, new DachPanelArgs(dach.bl.Kod));
         }
 
         private void wPowlokiA_Click(object sender, EventArgs e)
@@ -492,6 +502,7 @@ namespace ZamowienieBlachy
             decimal rabat = wymiary.Wymiary.sumWartosc-CenaZ;
             KalulacjaForm kf = new KalulacjaForm(CenaZ, wymiary.Wymiary.sumWartosc, rabat);
             kf.ShowDialog(this);
+            kf.Dispose();
         }
 
         public void aktualizujNB()
@@ -678,7 +689,7 @@ namespace ZamowienieBlachy
                 {
                     // The cell's old value is still in the grid during validation, so the log
                     // holds both the old and the new value.
-                    dach.zam.historiaDokumentu.Dodaj(brilebex_lib.XLSession.XS.uzytkownicy.currentUser, " Zmiana wartości kolumny " + n + " wiersz " + e.RowIndex + "dla dachu nr " + dach.numerDachu + " kod " + dach.bl.Kod, this.WymiaryDGV.Rows[e.RowIndex].Cells[e.ColumnIndex].Value.ToString(), e.FormattedValue.ToString(), WymiaryDGV.Name, WymiaryDGV.GetType().ToString(), dach.numerDachu, e.RowIndex, e.ColumnIndex);
+                    dach.zam.historiaDokumentu.Dodaj(brilebex_lib.XLSession.XS.uzytkownicy.currentUser, " Zmiana wartości kolumny " + n + " wiersz " + e.RowIndex + "dla dachu nr " + dach.numerDachu + " kod " + dach.bl.Kod, Convert.ToString(this.WymiaryDGV.Rows[e.RowIndex].Cells[e.ColumnIndex].Value), e.FormattedValue.ToString(), WymiaryDGV.Name, WymiaryDGV.GetType().ToString(), dach.numerDachu, e.RowIndex, e.ColumnIndex);
                 }
 
             }

@@ -454,7 +454,7 @@ namespace ZamowienieBlachy
             {
                 try
                 {
-                    currentTwrRow = (dsTowary.TowaryRow)dsNaglowek1._Kontrahenci.Select("GIDNumer = " + currentKntTwr)[0];
+                    currentTwrRow = (dsTowary.TowaryRow)dsTowary1.Towary.Select("GIDNumer = " + currentKntTwr)[0];
                 }
                 catch (Exception)
                 {

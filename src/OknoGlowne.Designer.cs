@@ -109,6 +109,10 @@ namespace ZamowienieBlachy
                 }
                 if (this.tabControl1.TabPages[e.Index].ImageIndex == -1) { this.tabControl1.TabPages[e.Index].ImageIndex = 2; }
                 e.Graphics.DrawImage(this.tabControl1.ImageList.Images[this.tabControl1.TabPages[e.Index].ImageIndex], r.X, r.Y);
+                img.Dispose();
+                img2.Dispose();
+                TextBrush.Dispose();
+                f.Dispose();
             }
             catch (Exception ex) { }
 
@@ -253,7 +257,7 @@ namespace ZamowienieBlachy
                     currentKntGid = currentKntRow.Knt_GIDNumer;
                 }
 
-                if (currentKntTwr != 0)
+                if (currentTwrRow != null)
                 {
                     currentKntTwr = currentTwrRow.GIDNumer;
                 }
@@ -604,7 +608,8 @@ namespace ZamowienieBlachy
                 }
                 catch (Exception ex)
                 {
-                    MessageBox.Show("odswiez bazw towarów i spróbuj jeszcze raz");
+                    currentKntRow = null;
+                    MessageBox.Show("odswiez bazw kontrahentów i spróbuj jeszcze raz");
                 }
             }
             else
@@ -623,6 +628,7 @@ namespace ZamowienieBlachy
                 }
                 catch (Exception ex)
                 {
+                    currentTwrRow = null;
                     MessageBox.Show("odswiez bazw towarów i spróbuj jeszcze raz");
                 }
             }
@@ -646,7 +652,8 @@ namespace ZamowienieBlachy
 
 
 
-                if (currentPosition == null)
+                // A product whose row was not found is neither added nor set on the position.
+                if (currentTwrRow != null && currentPosition == null)
                 {
                     Pozycje.PozycjeRow nowaPozycja = pozycje1._Pozycje.NewPozycjeRow();
                     nowaPozycja.TwrGIDNumer = currentTwrRow.GIDNumer;
@@ -701,7 +708,7 @@ namespace ZamowienieBlachy
                     pozycjaKod.GID = 0;
                     pozycjaKod.Focus();
                 }
-                else
+                else if (currentTwrRow != null)
                 {
                     currentPosition.TwrGIDNumer = currentTwrRow.GIDNumer;
                     currentPosition.TwrKod = currentTwrRow.Kod;
@@ -726,9 +733,11 @@ namespace ZamowienieBlachy
                     currentPosition.WagaSzt = currentTwrRow.Waga;
 
                     currentPosition.Cena = currentPosition.CenaC;
-                    if (currentTwrRow.Typ.Equals("S") && !currentPosition.TwrTyp.Equals("S"))
+                    if (currentTwrRow.Typ.Equals("S"))
                     {
-                        currentPosition.Folia = 1;
+                        // A position that already had a foil-type product keeps its foil choice.
+                        if (!currentPosition.TwrTyp.Equals("S"))
+                            currentPosition.Folia = 1;
                     }
                     else
                     {

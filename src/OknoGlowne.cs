@@ -524,7 +524,8 @@ namespace ZamowienieBlachy
         private void saveToolStripButton_Click(object sender, EventArgs e)
         {
             // aktualizujZam, called from ZapiszXL, copies the currency again.
-            zamowienie.naglowek.waluta = cbWaluta.Text;
+            if (zamowienie != null)
+                zamowienie.naglowek.waluta = cbWaluta.Text;
             ZapiszXL();
         }
 
@@ -780,6 +781,7 @@ namespace ZamowienieBlachy
             {
                 zamowienie.zamknijBezZapisu();
                 zamowienie.porzucBezZapisu();
+                zamowienie = null;
             }
             wyczyscOkno();
             this.Enabled = true;
@@ -808,7 +810,7 @@ namespace ZamowienieBlachy
                 {
                     if (XLSession.XS.XLlogin)
                     {
-                        // Unlike porzucXML, this path does not set zamowienie to null.
+                        // Like porzucXML, this path sets zamowienie to null.
                         PorzucXL();
                     }
                     else

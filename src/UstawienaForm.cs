@@ -68,6 +68,9 @@ namespace ZamowienieBlachy
             Properties.Settings.Default.MagParapety = tParapety.Text;
             Properties.Settings.Default.MagObrobki = tObrobki.Text;
             Properties.Settings.Default.MagTowary = tTowary.Text;
+            // The spinner may have changed after the box was ticked.
+            if (cbAutoZapis.Checked)
+                Properties.Settings.Default.AutoZapisSekundy = (int)nAutozapis.Value;
             Properties.Settings.Default.Save();
             Close();
         }

@@ -111,6 +111,10 @@ namespace ZamowienieBlachy.Tests
             Assert.Equal(2.00m, Math.Round(d.doplataFolia, 2));
             Assert.Equal(5.00m, d.doplataFilc);
             Assert.Equal(26.42m + 7.00m, d.cenaZdoplata);
+            Dach kopia = d.klon();
+            kopia.zam = z;
+            kopia.przeliczDoplate();
+            Assert.Equal(d.cenaZdoplata, kopia.cenaZdoplata);
             d.cena = 30.06m;
             Assert.Equal(10.05m, d.przeliczRabat());
             Dach mat = new Dach(z);

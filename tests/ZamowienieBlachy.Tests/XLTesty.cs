@@ -119,6 +119,7 @@ namespace ZamowienieBlachy.Tests
         {
             using (Okno o = new Okno())
             {
+                o.Wywolaj("saveToolStripButton_Click");
                 o.NoweZamowienie(3);
                 o.DodajTowar(151, 200);
                 o.DodajTowar(131, 6);
@@ -142,6 +143,9 @@ namespace ZamowienieBlachy.Tests
                 Assert.Equal("4", Sql("select count(*) from CDN.ZamZamLinki where ZZL_ZSGidNumer = " + zs));
                 Assert.Equal("3", Sql("select ZaN_KntNumer from CDN.ZamNag where ZaN_ZamTyp = 1152 and ZaN_ZrdNumer = " + zs + " and ZaN_ZamSeria = 'ZWB'"));
                 Assert.Contains(okna, t => t.StartsWith("Wysłane") || t.StartsWith(z.naglowek.numerPelny));
+                Dach otwarty = new Dach(z);
+                otwarty.otworzDach();
+                Assert.Equal(0m, otwarty.rabat);
                 WyslijZSForm ponownie = null;
                 Srodowisko.ZOknami(() => WyslijZSForm.wyslij(z), f => { ponownie = f as WyslijZSForm; return DialogResult.Cancel; });
                 PozycjeZamowienia niewyslane = (PozycjeZamowienia)typeof(WyslijZSForm).GetField("pozycjeZamowienia", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(ponownie);
@@ -235,6 +239,8 @@ namespace ZamowienieBlachy.Tests
         {
             using (Okno o = new Okno())
             {
+                o.NoweZamowienie(3);
+                o.DodajTowar(151, 1);
                 dsWyroby wyroby = new dsWyroby();
                 Assert.True(wyroby.getData(OknoGlowne.START));
                 Assert.False(wyroby.getData(OknoGlowne.AUTO));
@@ -245,6 +251,7 @@ namespace ZamowienieBlachy.Tests
                 o.Wywolaj("towaryToolStripMenuItem_Click");
                 Okno.Czekaj(() => !o.Pole<System.ComponentModel.BackgroundWorker>("backgroundWorker1").IsBusy);
                 Assert.True(File.GetLastWriteTime(Properties.Settings.Default.BazaXML + "Towary.xml") > przed);
+                Assert.Equal(System.Data.DataRowState.Unchanged, o.Pole<dsTowary.TowaryRow>("currentTwrRow").RowState);
             }
         }
 
@@ -253,12 +260,14 @@ namespace ZamowienieBlachy.Tests
         {
             UstawienaForm u = new UstawienaForm();
             string blachy = Properties.Settings.Default.MagBlachy;
+            int autozapis = Properties.Settings.Default.AutoZapisSekundy;
             try
             {
                 var okna = Srodowisko.ZOknami(() =>
                 {
                     u.Show();
                     ((TextBox)u.Controls.Find("tDachy", true)[0]).Text = "MWG";
+                    ((NumericUpDown)u.Controls.Find("nAutozapis", true)[0]).Value = 45;
                     ((Button)u.Controls.Find("bWiecej", true)[0]).PerformClick();
                     brilebex_lib.Ustawienia wiecej = Application.OpenForms.OfType<brilebex_lib.Ustawienia>().Single();
                     Assert.Equal(Properties.Settings.Default.Properties.Count, Kontrolki<DataGridView>(wiecej).First().Rows.Cast<DataGridViewRow>().Count(r => !r.IsNewRow));
@@ -266,10 +275,12 @@ namespace ZamowienieBlachy.Tests
                     ((Button)u.Controls.Find("button1", true)[0]).PerformClick();
                 });
                 Assert.Equal("MWG", Properties.Settings.Default.MagBlachy);
+                Assert.Equal(45, Properties.Settings.Default.AutoZapisSekundy);
             }
             finally
             {
                 Properties.Settings.Default.MagBlachy = blachy;
+                Properties.Settings.Default.AutoZapisSekundy = autozapis;
             }
             string katalog = Path.Combine(Srodowisko.Katalog, "czysc");
             Directory.CreateDirectory(katalog);

@@ -99,6 +99,9 @@ namespace ZamowienieBlachy.Tests
                 Assert.Equal("3", o.Tekst("tbIloscPozycji"));
                 Assert.Equal((60m + 180m + 3000m * 8.00m) + " PLN", o.Tekst("tbWartoscPoRabacie"));
                 Assert.Equal(20.00m + " PLN", o.Tekst("tbRabat"));
+                o.Pole<dsTowary>("dsTowary1").Towary.Rows.Find(131).Delete();
+                Assert.Contains(Srodowisko.ZOknami(() => o.Pole<Femiani.Forms.UI.Input.CoolTextBox>("pozycjaKod").setGid(131)), t => t.Contains("odswiez"));
+                Assert.Equal(3, o.Pozycje.Length);
             }
         }
 
@@ -125,6 +128,9 @@ namespace ZamowienieBlachy.Tests
                 Okno.Kontrolka<RadioButton>(dach, "rbElewacja").Checked = true;
                 Okno.Kontrolka<RadioButton>(dach, "rbDach").Checked = true;
                 Assert.Equal(poRabacie, dach.wymiary.Wymiary.sumWartosc);
+                Dach kopia = dach.dach.klon();
+                kopia.zam = o.Zamowienie;
+                Assert.NotEmpty(Okno.Kontrolka<ComboBox>(new DachPanel(kopia), "cbKolor2").Items);
             }
         }
 
@@ -190,6 +196,7 @@ namespace ZamowienieBlachy.Tests
                 var okna = o.Wywolaj(f => DialogResult.No, "Zamknij");
                 Assert.Contains(okna, t => t.Contains("Czy chcesz zapisać"));
                 Assert.False(File.Exists(plik));
+                Assert.Null(o.Zamowienie);
             }
         }
 
