@@ -443,9 +443,10 @@ namespace ZamowienieBlachy
             
             if (openFileDialog1.ShowDialog() == DialogResult.OK) 
             {
-                // The window is refreshed only when a file was chosen.
+                // The window is refreshed only when a file was chosen and read.
                 zamowienie = Zamowienie.Deserializuj(openFileDialog1.FileName);
-                aktualizujOkno();
+                if (zamowienie != null)
+                    aktualizujOkno();
             }
             this.Enabled = true;
         }

@@ -29,6 +29,7 @@ namespace ZamowienieBlachy
       form.zamowienie = d;
       form.ShowDialog();
       // The static reference is held only while the dialog is open.
+      form.Dispose();
       form = null;
     }
 
@@ -454,8 +455,8 @@ namespace ZamowienieBlachy
             {
               // The label for the aggregated sill document is taken from the first P group only.
               // It keeps characters 0–1 and everything from index 7 on, so "AB12345XYZ" gives
-              // "ABXYZ". A code shorter than 7 characters throws.
-              ArkuszeBlach = drZW.KodTowaru.Substring(0, 2) + drZW.KodTowaru.Substring(7, drZW.KodTowaru.Length - 7);
+              // "ABXYZ". A code of 7 characters or fewer gives its first two.
+              ArkuszeBlach = drZW.KodTowaru.Substring(0, 2) + drZW.KodTowaru.Substring(Math.Min(7, drZW.KodTowaru.Length));
             }
           }
 
@@ -739,9 +740,9 @@ namespace ZamowienieBlachy
     }
 
     /// <summary>
-    /// Returns true only when the document was closed with a mode other than 1. Zero lines closes
-    /// with mode 1, so no summary entry, no history entry and no reservation follow. The result
-    /// depends on the mode, not on ret.
+    /// Returns true only when the document was closed, with a mode other than 1. Zero lines closes
+    /// with mode 1, and a failed close returns false too, so no summary entry, no history entry and
+    /// no reservation follow.
     /// </summary>
     private bool ZamknijZW(WyslaneZWForm wyslaneForm, int iloscPozycji,int idZWO, int GIDNumer, string KodTowaru, char Typ, bool zlozone =false)
     {
@@ -788,7 +789,7 @@ namespace ZamowienieBlachy
       }
       if (ret != 0) MessageBox.Show(XLSession.wyswietlblad(ret, XLSession.BF_ZamknijDokumentZam));
 
-      if (zamkniecieDokumentu.TrybZamkniecia != 1)
+      if (ret == 0 && zamkniecieDokumentu.TrybZamkniecia != 1)
       {
         // The number is built from the Zam fields of the closing structure after the close call.
         string NumerPelnyZW = XLSession.numerPelny(zamkniecieDokumentu.ZamFirma, zamkniecieDokumentu.ZamNumer, zamkniecieDokumentu.ZamLp, zamkniecieDokumentu.ZamTyp);

@@ -248,6 +248,8 @@ namespace ZamowienieBlachy
                 if (result > 0)
                 {
                     if (bw != null && bw.WorkerReportsProgress && bw.IsBusy) bw.ReportProgress(15, new LoaderForm.stateInfo("Błąd podczas tworzenia zamówienia" + XLSession.wyswietlblad(result, XLSession.BF_NowyDokumentZam), LoaderForm.stateInfo.stateValues.BLAD));
+                    // Without a header there is no document to add positions to or to close.
+                    return result;
                 }
                 else
                 {
@@ -1027,9 +1029,11 @@ namespace ZamowienieBlachy
             {
                 System.Xml.Serialization.XmlSerializer ser = new System.Xml.Serialization.XmlSerializer(typeof(Zamowienie));
                 
-                TextWriter TW = new StreamWriter(path);
-                ser.Serialize(TW, zam);
-                TW.Close();
+                using (TextWriter TW = new StreamWriter(path))
+                {
+                    ser.Serialize(TW, zam);
+                    TW.Close();
+                }
                 success=true;
             }
             catch (Exception ex)
@@ -1040,7 +1044,7 @@ namespace ZamowienieBlachy
             return success;
         }
         /// <summary>
-        /// Any read or parse error yields null.
+        /// Any read or parse error is shown with its cause and yields null.
         /// </summary>
         public static Zamowienie Deserializuj(string path)
         {
@@ -1048,13 +1052,15 @@ namespace ZamowienieBlachy
             Zamowienie zam=null;
             try
             {
-                TextReader TW = new StreamReader(path);
-                zam = (Zamowienie)ser.Deserialize(TW);
-                TW.Close();
+                using (TextReader TW = new StreamReader(path))
+                {
+                    zam = (Zamowienie)ser.Deserialize(TW);
+                    TW.Close();
+                }
             }
-            catch (Exception)
+            catch (Exception ex)
             {
-                
+                MessageBox.Show("Błąd odczytu zamówienia z pliku " + path + ": " + ex.Message);
             }
             if (zam != null)
             {
@@ -1074,13 +1080,15 @@ namespace ZamowienieBlachy
             
         }
         /// <summary>
-        /// If the file cannot be read, Deserializuj returns null and the first access below throws
-        /// NullReferenceException. path, idZam, Blokada and Adress keep this object's values. The
-        /// loaded roofs still point to the loaded object, not this one.
+        /// If the file cannot be read, Deserializuj shows why and this object stays as it was.
+        /// path, idZam, Blokada and Adress keep this object's values. The loaded roofs still point
+        /// to the loaded object, not this one.
         /// </summary>
         public void zaczytajXML(string path)
         {
             Zamowienie zam = Zamowienie.Deserializuj(path);
+            if (zam == null)
+                return;
             this.aktywne = zam.aktywne;
             this.naglowek = zam.naglowek;
             this.dachy = zam.dachy;

@@ -150,6 +150,10 @@ namespace ZamowienieBlachy.Tests
                 Srodowisko.ZOknami(() => WyslijZSForm.wyslij(z), f => { ponownie = f as WyslijZSForm; return DialogResult.Cancel; });
                 PozycjeZamowienia niewyslane = (PozycjeZamowienia)typeof(WyslijZSForm).GetField("pozycjeZamowienia", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(ponownie);
                 Assert.Equal(0, niewyslane.PozycjeWidok.Count);
+                object zamkniety = null;
+                WyslijZSForm zle = new WyslijZSForm { zamowienie = z };
+                Srodowisko.ZOknami(() => zamkniety = typeof(WyslijZSForm).GetMethod("ZamknijZW", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(zle, new object[] { new WyslaneZWForm(), 1, -1, 0, "TW.WKRET.48X35", 'T', false }));
+                Assert.False((bool)zamkniety);
             }
         }
 

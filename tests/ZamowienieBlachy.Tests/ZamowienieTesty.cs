@@ -168,6 +168,9 @@ namespace ZamowienieBlachy.Tests
                 decimal wartosc = o.Zamowienie.naglowek.wartoscPoRabacie;
                 Assert.True(File.Exists(plik));
                 Zamowienie z = Zamowienie.Deserializuj(plik);
+                string zly = Path.Combine(Srodowisko.Katalog, "zly.xml");
+                File.WriteAllText(zly, "<Zamowienie>");
+                Assert.Contains(Srodowisko.ZOknami(() => z.zaczytajXML(zly)), t => t.Contains(zly));
                 o.Wywolaj(f => DialogResult.No, "ShowNewForm");
                 typeof(OknoGlowne).GetField("zamowienie", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).SetValue(o.O, z);
                 Srodowisko.ZOknami(() => o.Wywolaj("aktualizujOkno"), f => f is PulpitLogistyka.WybierzDostaweForm ? DialogResult.Cancel : DialogResult.OK);
