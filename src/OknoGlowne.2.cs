@@ -521,7 +521,8 @@ namespace ZamowienieBlachy
             EnabledGrids(false);
             // The order is marked as no longer a draft before saving. The grids stay disabled
             // during the save so no edit lands halfway.
-            zamowienie.brudnopis = false;
+            if (zamowienie != null)
+                zamowienie.brudnopis = false;
             ZapiszXML();
             EnabledGrids(true);
         }

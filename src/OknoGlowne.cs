@@ -437,16 +437,19 @@ namespace ZamowienieBlachy
             {
                 Zamknij();
             }
-            tabControl1.Enabled = true;
-            tabControl1.Visible = true;
             openFileDialog1.InitialDirectory = katalog;
             
             if (openFileDialog1.ShowDialog() == DialogResult.OK) 
             {
-                // The window is refreshed only when a file was chosen and read.
+                // The window is shown and refreshed only when a file was chosen and read, so a
+                // dropped order's cleared window stays hidden.
                 zamowienie = Zamowienie.Deserializuj(openFileDialog1.FileName);
                 if (zamowienie != null)
+                {
+                    tabControl1.Enabled = true;
+                    tabControl1.Visible = true;
                     aktualizujOkno();
+                }
             }
             this.Enabled = true;
         }

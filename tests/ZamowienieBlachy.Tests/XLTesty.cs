@@ -120,6 +120,7 @@ namespace ZamowienieBlachy.Tests
             using (Okno o = new Okno())
             {
                 o.Wywolaj("saveToolStripButton_Click");
+                o.Wywolaj("toolSchowek_Click");
                 o.NoweZamowienie(3);
                 o.DodajTowar(151, 200);
                 o.DodajTowar(131, 6);
