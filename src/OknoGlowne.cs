@@ -640,8 +640,9 @@ namespace ZamowienieBlachy
 
             ustawMagazyny();
 
-            lUtwOpe.Text = zamowienie.historiaDokumentu.ostatniaModyfikacja().OpeNazwa;
-            lUtwData.Text = zamowienie.historiaDokumentu.ostatniaModyfikacja().Data.ToString();
+            // The first history entry is the order's creation.
+            lUtwOpe.Text = ((dsHistoriaZmian.ZmianyRow)zamowienie.historiaDokumentu.Zmiany.Rows[0]).OpeNazwa;
+            lUtwData.Text = ((dsHistoriaZmian.ZmianyRow)zamowienie.historiaDokumentu.Zmiany.Rows[0]).Data.ToString();
             lModOpe.Text = zamowienie.historiaDokumentu.ostatniaModyfikacja().OpeNazwa;
             lModData.Text = zamowienie.historiaDokumentu.ostatniaModyfikacja().Data.ToString();
 
