@@ -641,8 +641,9 @@ namespace ZamowienieBlachy
             ustawMagazyny();
 
             // The first history entry is the order's creation.
-            lUtwOpe.Text = ((dsHistoriaZmian.ZmianyRow)zamowienie.historiaDokumentu.Zmiany.Rows[0]).OpeNazwa;
-            lUtwData.Text = ((dsHistoriaZmian.ZmianyRow)zamowienie.historiaDokumentu.Zmiany.Rows[0]).Data.ToString();
+            dsHistoriaZmian.ZmianyRow utworzenie = (dsHistoriaZmian.ZmianyRow)zamowienie.historiaDokumentu.Zmiany.Rows[0];
+            lUtwOpe.Text = utworzenie.OpeNazwa;
+            lUtwData.Text = utworzenie.Data.ToString();
             lModOpe.Text = zamowienie.historiaDokumentu.ostatniaModyfikacja().OpeNazwa;
             lModData.Text = zamowienie.historiaDokumentu.ostatniaModyfikacja().Data.ToString();
 

@@ -1030,10 +1030,7 @@ namespace ZamowienieBlachy
                 System.Xml.Serialization.XmlSerializer ser = new System.Xml.Serialization.XmlSerializer(typeof(Zamowienie));
                 
                 using (TextWriter TW = new StreamWriter(path))
-                {
                     ser.Serialize(TW, zam);
-                    TW.Close();
-                }
                 success=true;
             }
             catch (Exception ex)
@@ -1053,10 +1050,7 @@ namespace ZamowienieBlachy
             try
             {
                 using (TextReader TW = new StreamReader(path))
-                {
                     zam = (Zamowienie)ser.Deserialize(TW);
-                    TW.Close();
-                }
             }
             catch (Exception ex)
             {
