@@ -347,7 +347,7 @@ namespace ZamowienieBlachy
                 sql.Fill(testWyrob.Wyroby);
                 if (testWyrob.Wyroby.Count > 0)
                 {
-                    currentRow = (dsWyroby.WyrobyRow)testWyrob.Wyroby[0];
+                    currentRow = testWyrob.Wyroby[0];
                 }
             }
             if (currentRow != null)

@@ -85,7 +85,7 @@ namespace ZamowienieBlachy
             if (tp.Text.StartsWith("PA.") && ZamowienieBlachy.Properties.Settings.Default.KopiujParapety)
             {
                 UInt64 copyGID = ((DachPanel)tp.Controls[0]).dach.bl.GIDNumer;
-                ((DachPanel)tp2.Controls[0]).blKod.setGid((UInt64)copyGID);
+                ((DachPanel)tp2.Controls[0]).blKod.setGid(copyGID);
             }
 
         }
@@ -798,7 +798,7 @@ namespace ZamowienieBlachy
 
             if (currentPosition != null)
             {
-                pozycjaKod.Text = (String)currentPosition.TwrKod;
+                pozycjaKod.Text = currentPosition.TwrKod;
                 pozycjaKod.GID = (UInt64)currentPosition.TwrGIDNumer;
                 decimal marza=currentPosition.Wartosc-currentPosition.WartoscZ;
                 if(marza<0){

@@ -173,7 +173,7 @@ namespace ZamowienieBlachy
             {
                 if (PozycjeZamDGV.Columns[e.ColumnIndex].Name.Contains("Twr"))
                 {
-                    XLSession.wybierzZkontrolki(XLSession.TwrAPITyp, ((Pozycje.PozycjeRow)((DataRowView)((DataGridView)PozycjeZamDGV).SelectedRows[0].DataBoundItem).Row).TwrGIDNumer);
+                    XLSession.wybierzZkontrolki(XLSession.TwrAPITyp, ((Pozycje.PozycjeRow)((DataRowView)PozycjeZamDGV.SelectedRows[0].DataBoundItem).Row).TwrGIDNumer);
                 }
             }
         }

@@ -862,7 +862,7 @@ namespace ZamowienieBlachy
 
             Femiani.Forms.UI.Lista PomysOpti;
             // tymczasowo aby nie przeladowywac listy
-            PomysOpti = (Femiani.Forms.UI.Lista)((DataSet)Blacha.wyrobyCache).Copy();
+            PomysOpti = (Femiani.Forms.UI.Lista)Blacha.wyrobyCache.Copy();
 
             // Selecting the first tab before removal leaves the selection on a tab that stays.
             tabControl1.SelectedIndex = 0;

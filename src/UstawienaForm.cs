@@ -117,9 +117,9 @@ namespace ZamowienieBlachy
             LightMin.Text = XS.uzytkownicy.currentUser.TrybOszczedny.ToString();
 
             //bazy podrencze
-            nBlachy.Value = (decimal)Properties.Settings.Default.Aktualizuj_Baze_Wyrobow_Gdy_Starsza_Niz_Min;
-            nTowary.Value = (decimal)Properties.Settings.Default.Aktualizuj_Baze_Towarow_Gdy_Starsza_Niz_Min;
-            nKontrahenci.Value = (decimal)Properties.Settings.Default.Aktualizuj_Baze_Kontrahentow_Gdy_Starsza_Niz_Min;
+            nBlachy.Value = Properties.Settings.Default.Aktualizuj_Baze_Wyrobow_Gdy_Starsza_Niz_Min;
+            nTowary.Value = Properties.Settings.Default.Aktualizuj_Baze_Towarow_Gdy_Starsza_Niz_Min;
+            nKontrahenci.Value = Properties.Settings.Default.Aktualizuj_Baze_Kontrahentow_Gdy_Starsza_Niz_Min;
             //Katalogi
             tBazaXML.Text = Properties.Settings.Default.BazaXML;
             tAktualne.Text = Properties.Settings.Default.ZamAktualne;

@@ -77,7 +77,7 @@ namespace ZamowienieBlachy
       // missing "nr.dachu" attribute counts as roof 0. Znaczenia = 1 ticks every row by default.
       SqlDataAdapter a = new SqlDataAdapter("select 1 as Znaczenia, Twr_Kod as KodTowaru, Dach,  ZS_Elem.Ilosc as Ilosc, Twr_Jm as JM, Twr_GIDNumer as TwrGID, CDN.BL_TYP2(Twr_Kod) as Typ, CDN.AtrWartoscString(16, Twr_GIDFirma, Twr_GIDNumer, 0, 0, 'MagazynZamowien', 1, '') Mag from (select ZaE_TwrNumer, ISNULL( CDN.AtrWartoscString(ZaE_GIDTyp, ZaE_GIDFirma, ZaE_GIDNumer, ZaE_GIDLp, 0 , 'nr.dachu',0,''),0) as Dach, sum (ZaE_Ilosc) as Ilosc from CDN.ZamElem LEFT OUTER JOIN CDN.ZamZamLinki ON ZaE_GIDNumer = ZZL_ZSGidNumer and ZaE_GIDLp = ZZL_ZSGidLp and ZaE_GIDTyp = ZZL_ZSGidTyp  JOIN CDN.ZamNag ON ZaE_GIDNumer = ZaN_GIDNumer and ZaE_GIDTyp = ZaE_GIDTyp where ZZL_ZZGidFirma is NULL  and ZaN_ZamTyp=1280 and ZaE_GIDNumer = @ZSGID GROUP BY ZaE_TWrNumer, (CDN.AtrWartoscString(ZaE_GIDTyp, ZaE_GIDFirma, ZaE_GIDNumer, ZaE_GIDLp, 0 , 'nr.dachu',0,'')) ) as ZS_Elem JOIN CDN.TwrKarty ON ZS_Elem.ZaE_TwrNumer = Twr_GIDNumer ORDER BY Typ; ", XLSession.XS.conn);
       SqlParameter parametr = new SqlParameter("@ZSGID", System.Data.SqlDbType.Int);
-      parametr.Value = (Int32)zamowienie.naglowek.zamGIDNumer;
+      parametr.Value = zamowienie.naglowek.zamGIDNumer;
       a.SelectCommand.Parameters.Add(parametr);
       XLSession.XS.kopiujQueryDoSchowka(a);
       a.Fill(this.pozycjeZamowienia, "PozycjeWidok");
@@ -85,7 +85,7 @@ namespace ZamowienieBlachy
       //pobieranie głównego query
       a = new SqlDataAdapter("select ZaE_GIDLp as ZSGIDLp, ZaE_TwrNumer as TwrGID, ZaE_TwrKod TwrKod,CDN.BL_TYP2(Twr_Kod) as Typ ,ZaE_Ilosc Ilosc, Twr_Jm as JM, CDN.AtrWartoscDecimal(ZaE_GIDTyp, ZaE_GIDFirma, ZaE_GIDNumer, ZaE_GIDLp, 0 , 'il.arkuszy',1,0)  as Arkusze,CDN.AtrWartoscDecimal(ZaE_GIDTyp, ZaE_GIDFirma, ZaE_GIDNumer, ZaE_GIDLp, 0 , 'długość',1,0) as Dlugosc, CDN.AtrWartoscString(ZaE_GIDTyp, ZaE_GIDFirma, ZaE_GIDNumer, ZaE_GIDLp, 0 , 'foliować',0,'') as Foliowac, CDN.AtrWartoscString(ZaE_GIDTyp, ZaE_GIDFirma, ZaE_GIDNumer, ZaE_GIDLp, 0 , 'Filc',0,'NIE') as Filc, CDN.AtrWartoscString(ZaE_GIDTyp, ZaE_GIDFirma, ZaE_GIDNumer, ZaE_GIDLp, 0 , 'StronaDach',0,'NIE') as StronaDach, CDN.AtrWartoscString(ZaE_GIDTyp, ZaE_GIDFirma, ZaE_GIDNumer, ZaE_GIDLp, 0 , 'kolor',0,'') as kolor, ISNULL (CDN.AtrWartoscString(ZaE_GIDTyp, ZaE_GIDFirma, ZaE_GIDNumer, ZaE_GIDLp, 0 , 'nr.dachu',0,''),0) as Dach from CDN.ZamElem LEFT OUTER JOIN CDN.ZamZamLinki ON ZaE_GIDNumer = ZZL_ZSGidNumer and ZaE_GIDLp = ZZL_ZSGidLp and ZaE_GIDTyp = ZZL_ZSGidTyp  JOIN CDN.ZamNag ON ZaE_GIDNumer = ZaN_GIDNumer and ZaE_GIDTyp = ZaE_GIDTyp JOIN CDN.TwrKarty ON Twr_GIDNumer = ZaE_TwrNumer where ZZL_ZZGidFirma is NULL  and ZaN_ZamTyp=1280 and ZaE_GIDNumer = @ZSGID", XLSession.XS.conn);
       parametr = new SqlParameter("@ZSGID", System.Data.SqlDbType.Int);
-      parametr.Value = (Int32)zamowienie.naglowek.zamGIDNumer;
+      parametr.Value = zamowienie.naglowek.zamGIDNumer;
       a.SelectCommand.Parameters.Add(parametr);
       XLSession.XS.kopiujQueryDoSchowka(a);
       a.Fill(this.pozycjeZamowienia, "Pozycje");
@@ -199,15 +199,15 @@ namespace ZamowienieBlachy
       foreach (PozycjeZamowienia.PozycjeWidokRow drZW in this.pozycjeZamowienia.PozycjeWidok.Select("Znaczenia = 1", "Typ"))
       {
         int TwrGidNumer;
-        Int32.TryParse(drZW[((DataColumn)drZW.Table.Columns["TwrGID"])].ToString(), out TwrGidNumer);
+        Int32.TryParse(drZW[drZW.Table.Columns["TwrGID"]].ToString(), out TwrGidNumer);
 
         int NumerDachu;
-        Int32.TryParse(drZW[((DataColumn)drZW.Table.Columns["Dach"])].ToString(), out NumerDachu);
+        Int32.TryParse(drZW[drZW.Table.Columns["Dach"]].ToString(), out NumerDachu);
 
         // char.TryParse succeeds only for a one-character string. Any other Typ leaves '\0', which
         // matches no branch below. TypTowaru is declared outside the loop because its last value
         // is reused after the loop.
-        char.TryParse(drZW[((DataColumn)drZW.Table.Columns["Typ"])].ToString(), out TypTowaru);
+        char.TryParse(drZW[drZW.Table.Columns["Typ"]].ToString(), out TypTowaru);
 
         // This handle is declared inside the loop, so every B group (one product on one roof) gets
         // its own document. The Towar and Parapet handles live outside the loop so one aggregated
@@ -618,7 +618,7 @@ namespace ZamowienieBlachy
             scSQLCommand.Parameters.Add(parG_GIDTYP);
 
             SqlParameter parG_GIDNumer = new SqlParameter("@ZSGIDNumer", System.Data.SqlDbType.Int);
-            parG_GIDNumer.Value = (Int32)zamowienie.naglowek.zamGIDNumer;
+            parG_GIDNumer.Value = zamowienie.naglowek.zamGIDNumer;
             scSQLCommand.Parameters.Add(parG_GIDNumer);
 
             SqlParameter parG_GIDLP = new SqlParameter("@ZSGIDLp", System.Data.SqlDbType.Int);
@@ -766,10 +766,10 @@ namespace ZamowienieBlachy
       // The procedure runs before closing, and the close is attempted even if the procedure fails.
       SqlCommand cmd = new SqlCommand(" exec [CDN].[AKTUALIZUJ_KNT_ZW] @ZSGIDNumer , @ZWGIDNumer ", XLSession.XS.conn);
       SqlParameter parM_GIDNUMER = new SqlParameter("@ZWGIDNumer", System.Data.SqlDbType.Int);
-      parM_GIDNUMER.Value = (Int32)GIDNumer;
+      parM_GIDNUMER.Value = GIDNumer;
       cmd.Parameters.Add(parM_GIDNUMER);
       SqlParameter parG_GIDNumer = new SqlParameter("@ZSGIDNumer", System.Data.SqlDbType.Int);
-      parG_GIDNumer.Value = (Int32)zamowienie.naglowek.zamGIDNumer;
+      parG_GIDNumer.Value = zamowienie.naglowek.zamGIDNumer;
       cmd.Parameters.Add(parG_GIDNumer);
 
       try

@@ -109,7 +109,7 @@ namespace ZamowienieBlachy
         {
             int result;
             cdn_api.XLGIDGrupaInfo_20170 stTest = new cdn_api.XLGIDGrupaInfo_20170();
-            stTest.Wersja = (short)XLSession.ApiWersja;
+            stTest.Wersja = XLSession.ApiWersja;
             stTest.GIDTyp = 9472;
             // GIDNumer goes in as -1, and a positive number coming back means the user picked an
             // order.
@@ -210,7 +210,7 @@ namespace ZamowienieBlachy
                     }
                 }
                 cdn_api.XLDokumentZamNagInfo_20170 stNowyDokZam = new cdn_api.XLDokumentZamNagInfo_20170();
-                stNowyDokZam.Wersja = (short)XLSession.ApiWersja;
+                stNowyDokZam.Wersja = XLSession.ApiWersja;
                 stNowyDokZam.Tryb = 1;
                 stNowyDokZam.Typ = 6;
                 if (naglowek.KntGID != 0)
@@ -269,7 +269,7 @@ namespace ZamowienieBlachy
             // just created.
             cdn_api.XLAtrybutInfo_20170 atrybut1 = new cdn_api.XLAtrybutInfo_20170();
 
-            atrybut1.Wersja = (short)XLSession.ApiWersja;
+            atrybut1.Wersja = XLSession.ApiWersja;
             atrybut1.GIDTyp = naglowek.zamGIDTyp;
             atrybut1.GIDNumer = naglowek.zamGIDNumer;
             atrybut1.GIDLp = naglowek.zamGIDLp;
@@ -324,7 +324,7 @@ namespace ZamowienieBlachy
                     foreach (DataRow dr in czytnikPart.Rows)
                     {
                         stUsunPoz = new cdn_api.XLUsunZamElemInfo_20170();
-                        stUsunPoz.Wersja = (short)XLSession.ApiWersja;
+                        stUsunPoz.Wersja = XLSession.ApiWersja;
                         int.TryParse(dr[0].ToString(), out stUsunPoz.Pozycja);
                         cdn_api.cdn_api.XLUsunPozycjeZam(this.idZam, stUsunPoz);
                     }
@@ -343,7 +343,7 @@ namespace ZamowienieBlachy
                             if (dach.bl.parapet) decimal.TryParse(dr["mb"].ToString(), out m2);
                             else decimal.TryParse(dr["m2"].ToString(), out m2);
                             cdn_api.XLDokumentZamElemInfo_20170 pozycja1 = new cdn_api.XLDokumentZamElemInfo_20170();
-                            pozycja1.Wersja = (short)XLSession.ApiWersja;
+                            pozycja1.Wersja = XLSession.ApiWersja;
                             pozycja1.Towar = dach.bl.Kod;
                             pozycja1.IgnorujJmTwr = 0;
                             // Goods sold by weight get area times unit weight. Example: 12.5 m2
@@ -491,7 +491,7 @@ namespace ZamowienieBlachy
                 if (pozycjar.TwrGIDNumer != 0)
                 {
                     cdn_api.XLDokumentZamElemInfo_20170 pozycja = new cdn_api.XLDokumentZamElemInfo_20170();
-                    pozycja.Wersja = (short)XLSession.ApiWersja;
+                    pozycja.Wersja = XLSession.ApiWersja;
                     pozycja.Towar = pozycjar.TwrKod;
                     pozycja.IgnorujJmTwr = 0;
                     pozycja.JmZ = pozycjar.JM;
@@ -509,7 +509,7 @@ namespace ZamowienieBlachy
                         {
                             // A flat-sheet quantity below ProgPlaska goes to the small-flat
                             // warehouse. A quantity equal to the threshold goes to the main one.
-                            if (pozycjar.Ilosc < (decimal)Properties.Settings.Default.ProgPlaska)
+                            if (pozycjar.Ilosc < Properties.Settings.Default.ProgPlaska)
                                 pozycja.Magazyn = ZamowienieBlachy.Properties.Settings.Default.MagPlaskaMale;
                             else
                                 pozycja.Magazyn = ZamowienieBlachy.Properties.Settings.Default.MagPlaska;
@@ -607,7 +607,7 @@ namespace ZamowienieBlachy
                         } 
                         if (pozycjar.Filc == 1) {
                             atrybut1 = new cdn_api.XLAtrybutInfo_20170();
-                            atrybut1.Wersja = (short)XLSession.ApiWersja;
+                            atrybut1.Wersja = XLSession.ApiWersja;
                             atrybut1.GIDLp = pozycja.GIDLp;
                             atrybut1.GIDTyp = pozycja.GIDTyp;
                             atrybut1.GIDFirma = pozycja.GIDFirma;
@@ -625,7 +625,7 @@ namespace ZamowienieBlachy
                         if(pozycjar.TwrTyp.Equals("S") || pozycjar.TwrKod.StartsWith("BL.DFIM."))
                         {
                             atrybut1 = new cdn_api.XLAtrybutInfo_20170();
-                            atrybut1.Wersja = (short)XLSession.ApiWersja;
+                            atrybut1.Wersja = XLSession.ApiWersja;
                             atrybut1.GIDLp = pozycja.GIDLp;
                             atrybut1.GIDTyp = pozycja.GIDTyp;
                             atrybut1.GIDFirma = pozycja.GIDFirma;
@@ -643,7 +643,7 @@ namespace ZamowienieBlachy
                         }
                         
                         atrybut1 = new cdn_api.XLAtrybutInfo_20170();
-                        atrybut1.Wersja = (short)XLSession.ApiWersja;
+                        atrybut1.Wersja = XLSession.ApiWersja;
                         atrybut1.GIDLp = pozycja.GIDLp;
                         atrybut1.GIDTyp = pozycja.GIDTyp;
                         atrybut1.GIDFirma = pozycja.GIDFirma;
@@ -675,7 +675,7 @@ namespace ZamowienieBlachy
 
             if (bw != null && bw.WorkerReportsProgress && bw.IsBusy) bw.ReportProgress(90, new LoaderForm.stateInfo("Zamykam zamówienie", LoaderForm.stateInfo.stateValues.INFORMACJA));
             cdn_api.XLZamkniecieDokumentuZamInfo_20170 stZam = new cdn_api.XLZamkniecieDokumentuZamInfo_20170();
-            stZam.Wersja = (short)XLSession.ApiWersja;
+            stZam.Wersja = XLSession.ApiWersja;
             // TrybZamkniecia is left at its default here, while zamknijBezZapisu sets 0 and
             // potwierdz sets 2.
             result = cdn_api.cdn_api.XLZamknijDokumentZam(this.idZam, stZam);
@@ -776,7 +776,7 @@ namespace ZamowienieBlachy
             if (nowy == false)
             {
                 cdn_api.XLZamkniecieDokumentuZamInfo_20170 stZam = new cdn_api.XLZamkniecieDokumentuZamInfo_20170();
-                stZam.Wersja = (short)XLSession.ApiWersja;
+                stZam.Wersja = XLSession.ApiWersja;
                 stZam.TrybZamkniecia = 0;
                 result = cdn_api.cdn_api.XLZamknijDokumentZam(this.idZam, stZam);
                 if (result > 0)
@@ -857,7 +857,7 @@ namespace ZamowienieBlachy
                 if (result == 0 || result==17)
                 {
                     cdn_api.XLZamkniecieDokumentuZamInfo_20170 stZam = new cdn_api.XLZamkniecieDokumentuZamInfo_20170();
-                    stZam.Wersja = (short)XLSession.ApiWersja;
+                    stZam.Wersja = XLSession.ApiWersja;
                     stZam.TrybZamkniecia = 2;
                     result = cdn_api.cdn_api.XLZamknijDokumentZam(this.idZam, stZam);
                    if (result > 0)
@@ -888,7 +888,7 @@ namespace ZamowienieBlachy
                 {
                     int result = otworzZamowienie(naglowek.zamGIDFirma, naglowek.zamGIDLp, naglowek.zamGIDNumer, 2);
                     stZaliczka.Kwota = naglowek.kwotaZaliczki.ToString();
-                    stZaliczka.Wersja = (short)XLSession.ApiWersja;
+                    stZaliczka.Wersja = XLSession.ApiWersja;
                     stZaliczka.Zaliczka = 1;
                     result = cdn_api.cdn_api.XLDodajPlatnoscZam(this.idZam, stZaliczka);
                     if (result != 0)
@@ -896,7 +896,7 @@ namespace ZamowienieBlachy
                         MessageBox.Show(XLSession.wyswietlblad(result, XLSession.BF_DodajPlatnosc));
                     }
                     cdn_api.XLZamkniecieDokumentuZamInfo_20170 stZam = new cdn_api.XLZamkniecieDokumentuZamInfo_20170();
-                    stZam.Wersja = (short)XLSession.ApiWersja;
+                    stZam.Wersja = XLSession.ApiWersja;
                     result = cdn_api.cdn_api.XLZamknijDokumentZam(this.idZam, stZam);
                     if (result != 0)
                     {
@@ -910,7 +910,7 @@ namespace ZamowienieBlachy
                     {
                         XLSession.XS.StartXLOperation(true, false);
                         cdn_api.XLDokumentNagInfo_20170 daneFaktury = new cdn_api.XLDokumentNagInfo_20170();
-                        daneFaktury.Wersja = (short)XLSession.ApiWersja;
+                        daneFaktury.Wersja = XLSession.ApiWersja;
                         if (naglowek.statusKraj > 1 || ((naglowek.waluta.Equals("PLN") == false) && naglowek.pozycjeWaluta == true))
                             daneFaktury.Typ = 1828; // faktura eksportowa
                         else
@@ -923,13 +923,13 @@ namespace ZamowienieBlachy
                         int idF = 0;
                         result = cdn_api.cdn_api.XLNowyDokument(XLSession.XS.sesja, ref idF, daneFaktury);
                         cdn_api.XLVatInfo_20170 daneVat = new cdn_api.XLVatInfo_20170();
-                        daneVat.Wersja = (short)XLSession.ApiWersja;
+                        daneVat.Wersja = XLSession.ApiWersja;
                         daneVat.FlagaVat = 1;
                         daneVat.StawkaPod = 2300;
                         daneVat.Wartosc = naglowek.kwotaZaliczki.ToString();
                         int intOdp = cdn_api.cdn_api.XLDodajVAT(idF, daneVat);
                         cdn_api.XLZamkniecieDokumentuInfo_20170 stZamFV = new cdn_api.XLZamkniecieDokumentuInfo_20170();
-                        stZamFV.Wersja = (short)XLSession.ApiWersja;
+                        stZamFV.Wersja = XLSession.ApiWersja;
                         result = cdn_api.cdn_api.XLZamknijDokument(idF, stZamFV);
                         if (result == 0)
                         { 
