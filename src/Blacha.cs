@@ -481,8 +481,7 @@ namespace ZamowienieBlachy
         }
         private decimal pobierzAtrybutDecimal(string Nazwa)
         {
-            // 16 is the object type of a product.
-            return XLSession.XS.pobierzAtrybutDecimal(Nazwa, 16, (long)GIDNumer, 0);
+            return XLSession.XS.pobierzAtrybutDecimal(Nazwa, XLSession.TwrAPITyp, (long)GIDNumer, 0);
         }
 
         private string pobierzAtrybutString(string Nazwa)

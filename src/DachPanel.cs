@@ -471,7 +471,7 @@ namespace ZamowienieBlachy
             // A GID number of 0 means no product is chosen, so there is nothing to open.
             if (dach.bl.GIDNumer != 0)
             {
-                brilebex_lib.XLSession.wybierzZkontrolki(16, (int)dach.bl.GIDNumer);
+                brilebex_lib.XLSession.wybierzZkontrolki(brilebex_lib.XLSession.TwrAPITyp, (int)dach.bl.GIDNumer);
 
             }
         }
@@ -480,7 +480,7 @@ namespace ZamowienieBlachy
         {
             if(dach.bl.KRGIDNumer>0)
             {
-                brilebex_lib.XLSession.wybierzZkontrolki(16, dach.bl.KRGIDNumer);
+                brilebex_lib.XLSession.wybierzZkontrolki(brilebex_lib.XLSession.TwrAPITyp, dach.bl.KRGIDNumer);
             }
         }
 

@@ -165,10 +165,10 @@ namespace ZamowienieBlachy
         {
             if (XS.StartXLOperation())
             {
-                GID gid = XLSession.wybierzZkontrolki(960);
+                GID gid = XLSession.wybierzZkontrolki(XLSession.ZSAPITyp);
                 if (gid.Numer > 0)
                 {
-                    XLSession.wybierzZkontrolki(960, gid.Numer);
+                    XLSession.wybierzZkontrolki(XLSession.ZSAPITyp, gid.Numer);
                 }
                 XS.StopXLOperation();
             }

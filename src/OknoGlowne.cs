@@ -43,7 +43,7 @@ namespace ZamowienieBlachy
         private bool pobierzTwr = false;
         private bool pobierzWyr = false;
 
-        private short sposobRef = 0;
+        private short sposobRef = START;
 
         /// <summary>
         /// funkcjonalnosc przycisku zmiany sposobu odswiezania listy towarówi wyrobów

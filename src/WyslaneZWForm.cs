@@ -70,7 +70,7 @@ namespace ZamowienieBlachy
         private void lista_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
         {
             if (e.RowIndex >= 0)
-                XLSession.wybierzZkontrolki(960, (int)wyslane.Rows[e.RowIndex]["GIDNumer"]);
+                XLSession.wybierzZkontrolki(XLSession.ZSAPITyp, (int)wyslane.Rows[e.RowIndex]["GIDNumer"]);
         }
     }
 }

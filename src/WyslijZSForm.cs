@@ -63,7 +63,7 @@ namespace ZamowienieBlachy
       if (zamowienie.naglowek.realizacjaClarion==0)
         dataRealizacjiDTP.Value = DateTime.Now.AddDays(1); 
       else
-      dataRealizacjiDTP.Value = new DateTime(1800, 12, 28).AddDays(zamowienie.naglowek.realizacjaClarion);
+      dataRealizacjiDTP.Value = XLSession.DataZClarion(zamowienie.naglowek.realizacjaClarion);
 
       // Any other setting value keeps the designer default, which is automatic.
       if (Properties.Settings.Default._TrybPotwierdzenia == 2) rAutomatyczny.Checked = true;
@@ -614,7 +614,7 @@ namespace ZamowienieBlachy
             scSQLCommand.Parameters.Add(parM_GIDLP);
 
             SqlParameter parG_GIDTYP = new SqlParameter("@ZSGIDTyp", System.Data.SqlDbType.Int);
-            parG_GIDTYP.Value = (Int32)960;
+            parG_GIDTYP.Value = XLSession.ZSAPITyp;
             scSQLCommand.Parameters.Add(parG_GIDTYP);
 
             SqlParameter parG_GIDNumer = new SqlParameter("@ZSGIDNumer", System.Data.SqlDbType.Int);

@@ -142,7 +142,7 @@ namespace ZamowienieBlachy
             //otwarcie zamowienia
             cdn_api.XLOtwarcieDokumentuZamInfo_20170 daneDok = new cdn_api.XLOtwarcieDokumentuZamInfo_20170();
             daneDok.Tryb = tryb;
-            daneDok.Wersja = 20;
+            daneDok.Wersja = XLSession.ApiWersja;
             daneDok.ZaNFirma = GIDFirma;
             daneDok.ZaNLp = GIDLp;
             daneDok.ZaNNumer = GIDNumer;
@@ -158,7 +158,7 @@ namespace ZamowienieBlachy
             else
             {
                 naglowek.zamGIDNumer = daneDok.ZaNNumer;
-                naglowek.zamGIDTyp = 960;
+                naglowek.zamGIDTyp = XLSession.ZSAPITyp;
                 naglowek.zamGIDFirma = daneDok.ZaNFirma;
                 naglowek.zamGIDLp = daneDok.ZaNLp;
                 string SQL = "select Knt_GIDNumer  from CDN.KntKarty, CDN.ZamNag where Knt_GIDNumer=ZaN_KntNumer and ZaN_GIDNumer=" + daneDok.ZaNNumer + ";";
@@ -218,7 +218,7 @@ namespace ZamowienieBlachy
                     stNowyDokZam.KntNumer = naglowek.KntGID;
                     stNowyDokZam.KntLp = 0;
                     stNowyDokZam.KntFirma = XLSession.XS.getGIDFirma();
-                    stNowyDokZam.KntTyp = 32;
+                    stNowyDokZam.KntTyp = XLSession.KntAPITyp;
                 }
                 stNowyDokZam.DataRealizacji = naglowek.realizacjaClarion;
                 stNowyDokZam.Waluta = naglowek.waluta;

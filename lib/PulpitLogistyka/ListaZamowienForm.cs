@@ -270,7 +270,7 @@ namespace PulpitLogistyka
                 return;
             try
             {
-                XLSession.wybierzZkontrolki(960, gid);
+                XLSession.wybierzZkontrolki(XLSession.ZSAPITyp, gid);
             }
             finally
             {

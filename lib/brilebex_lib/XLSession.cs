@@ -579,7 +579,7 @@ namespace brilebex_lib
             if (numer == 0)
                 return string.Empty;
             SqlCommand cmd;
-            if (typ == 960)
+            if (typ == ZSAPITyp)
                 cmd = new SqlCommand("select ZaN_ZamTyp as Typ, ZaN_ZamNumer as Numer, ZaN_ZamRok as Rok, ZaN_ZamSeria as Seria from CDN.ZamNag where ZaN_GIDNumer = @Numer");
             else
                 cmd = new SqlCommand("select TrN_GIDTyp as Typ, TrN_TrNNumer as Numer, TrN_TrNRok as Rok, TrN_TrNSeria as Seria from CDN.TraNag where TrN_GIDNumer = @Numer and TrN_GIDTyp = @Typ");
