@@ -191,22 +191,20 @@ namespace ZamowienieBlachy
         {
             XLSession.XS.polaczSQL(getIdPolaczenia2());
 
-            SqlDataAdapter a = new SqlDataAdapter("select Twr_Kod KOD, TwC_Wartosc WartoscDecimal ,'Doplata do folii' from CDN.TwrKarty JOIN CDN.TwrCeny ON TwC_TwrNumer = Twr_GIDNumer JOIN CDN.Nazwy ON TwC_TwrLp = Naz_GIDLp  where  Naz_Nazwa LIKE 'DETAL%' and ( Twr_Kod LIKE 'FO.FILC' OR Twr_Kod LIKE 'FO.MAT' OR Twr_Kod LIKE 'FO.RAL')", XLSession.XS.connList[getIdPolaczenia2()]);
-            XLSession.XS.kopiujQueryDoSchowka(a);
-            a.Fill(Settings.Settings);
+            SqlDataAdapter da = new SqlDataAdapter("select Twr_Kod KOD, TwC_Wartosc WartoscDecimal ,'Doplata do folii' from CDN.TwrKarty JOIN CDN.TwrCeny ON TwC_TwrNumer = Twr_GIDNumer JOIN CDN.Nazwy ON TwC_TwrLp = Naz_GIDLp  where  Naz_Nazwa LIKE 'DETAL%' and ( Twr_Kod LIKE 'FO.FILC' OR Twr_Kod LIKE 'FO.MAT' OR Twr_Kod LIKE 'FO.RAL')", XLSession.XS.connList[getIdPolaczenia2()]);
+            XLSession.XS.kopiujQueryDoSchowka(da);
+            da.Fill(Settings.Settings);
         }
 
         public static decimal getDoplata(string kod)
         {
-            decimal value = 0;
             // The table is loaded only while it is empty, so a loaded price stays for the life of
             // the process. If the query returns no rows, every call queries again.
             if (Settings.Settings.Count == 0)
             {
                 setDoplaty();
             }
-            value = Settings.getDecimalValue(kod);
-            return value;
+            return Settings.getDecimalValue(kod);
         }
 
         public static int getIdPolaczenia()
@@ -476,8 +474,7 @@ namespace ZamowienieBlachy
         /// <returns></returns>
         public int wybierzTowarZam()
         {
-            int gidnumer = 0;
-            return gidnumer;
+            return 0;
         }
         private decimal pobierzAtrybutDecimal(string Nazwa)
         {

@@ -283,22 +283,22 @@ namespace ZamowienieBlachy
 
         public decimal AktualizujNB()
         {
-            decimal cena = 0; ;
+            decimal cenaCennikowa = 0;
             if (bl.GIDNumer != 0)
             {
                 if (zam.naglowek.NB.StartsWith("N"))
                 {
-                    cena = bl.currentRow.CenaN;
+                    cenaCennikowa = bl.currentRow.CenaN;
                 }
                 else if (zam.naglowek.NB.StartsWith("B"))
                 {
-                    cena = bl.currentRow.CenaB;
+                    cenaCennikowa = bl.currentRow.CenaB;
                 }
                 // An NB starting with neither N nor B passes 0 as the start price. The current
                 // rabat is kept and applied to the new price.
-                AktualizujCenePoczatkowa(cena);
+                AktualizujCenePoczatkowa(cenaCennikowa);
             }
-            return cena;
+            return cenaCennikowa;
         }
 
         /// <summary>

@@ -446,7 +446,7 @@ namespace ZamowienieBlachy
             this.cbAdresy.Name = "cbAdresy";
             this.cbAdresy.Size = new System.Drawing.Size(397, 24);
             this.cbAdresy.TabIndex = 1;
-            this.cbAdresy.Enter += new System.EventHandler(this.DachPanel_Enter);
+            this.cbAdresy.Enter += new System.EventHandler(this.cbAdresy_Enter);
             // 
             // tMiasto
             // 
@@ -467,7 +467,7 @@ namespace ZamowienieBlachy
             this.bUzyjAdresu.TabIndex = 3;
             this.bUzyjAdresu.Text = "Użyj Adresu";
             this.bUzyjAdresu.UseVisualStyleBackColor = true;
-            this.bUzyjAdresu.Click += new System.EventHandler(this.button1_Click);
+            this.bUzyjAdresu.Click += new System.EventHandler(this.bUzyjAdresu_Click);
             // 
             // splitContainer8
             // 

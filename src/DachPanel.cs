@@ -492,15 +492,15 @@ namespace ZamowienieBlachy
         private void bCenaZ_Click(object sender, EventArgs e)
         {
             wymiary.Wymiary.przeliczWszystko();
-            decimal CenaZ = dach.pobierzCeneZakupu()*wymiary.Wymiary.sumMasa;
+            decimal wartoscZakupu = dach.pobierzCeneZakupu()*wymiary.Wymiary.sumMasa;
             // Purchase cost is the unit purchase price times the total mass, divided by 1.23 when
             // NB contains "B", then rounded. For example, 4.00 × 250 kg gives 1000.00, or 813.01
             // with "B". Against a value of 1200.00 the difference is 386.99.
             if (dach.zam.naglowek.NB.Contains("B"))
-                CenaZ = CenaZ / 1.23M;
-            CenaZ = Math.Round(CenaZ, 2);
-            decimal rabat = wymiary.Wymiary.sumWartosc-CenaZ;
-            KalulacjaForm kf = new KalulacjaForm(CenaZ, wymiary.Wymiary.sumWartosc, rabat);
+                wartoscZakupu = wartoscZakupu / 1.23M;
+            wartoscZakupu = Math.Round(wartoscZakupu, 2);
+            decimal marza = wymiary.Wymiary.sumWartosc-wartoscZakupu;
+            KalulacjaForm kf = new KalulacjaForm(wartoscZakupu, wymiary.Wymiary.sumWartosc, marza);
             kf.ShowDialog(this);
             kf.Dispose();
         }
@@ -683,13 +683,13 @@ namespace ZamowienieBlachy
         {
             if (e.ColumnIndex >= 0 && e.RowIndex >= 0)
             {
-                String n = WymiaryDGV.Columns[e.ColumnIndex].Name;
+                String kolumna = WymiaryDGV.Columns[e.ColumnIndex].Name;
                 
-                if (n.Equals("arkusze") || n.Equals("dlugosc"))
+                if (kolumna.Equals("arkusze") || kolumna.Equals("dlugosc"))
                 {
                     // The cell's old value is still in the grid during validation, so the log
                     // holds both the old and the new value.
-                    dach.zam.historiaDokumentu.Dodaj(brilebex_lib.XLSession.XS.uzytkownicy.currentUser, " Zmiana wartości kolumny " + n + " wiersz " + e.RowIndex + "dla dachu nr " + dach.numerDachu + " kod " + dach.bl.Kod, Convert.ToString(this.WymiaryDGV.Rows[e.RowIndex].Cells[e.ColumnIndex].Value), e.FormattedValue.ToString(), WymiaryDGV.Name, WymiaryDGV.GetType().ToString(), dach.numerDachu, e.RowIndex, e.ColumnIndex);
+                    dach.zam.historiaDokumentu.Dodaj(brilebex_lib.XLSession.XS.uzytkownicy.currentUser, " Zmiana wartości kolumny " + kolumna + " wiersz " + e.RowIndex + "dla dachu nr " + dach.numerDachu + " kod " + dach.bl.Kod, Convert.ToString(this.WymiaryDGV.Rows[e.RowIndex].Cells[e.ColumnIndex].Value), e.FormattedValue.ToString(), WymiaryDGV.Name, WymiaryDGV.GetType().ToString(), dach.numerDachu, e.RowIndex, e.ColumnIndex);
                 }
 
             }
@@ -812,8 +812,7 @@ namespace ZamowienieBlachy
             {
                 if (dach.zam.Adresy.Count > 0)
                 {
-                    String adr = dach.zam.Adresy.First();
-                    dach.adresDostawy.Adres = adr;
+                    dach.adresDostawy.Adres = dach.zam.Adresy.First();
                 }
             }
             // Existing bindings are cleared first, because adding a second binding for the same
@@ -825,13 +824,13 @@ namespace ZamowienieBlachy
             
         }
 
-        private void button1_Click(object sender, EventArgs e)
+        private void bUzyjAdresu_Click(object sender, EventArgs e)
         {
             dach.adresDostawy.Adres = cbAdresy.Text;
             RefreshBindings();
         }
 
-        private void DachPanel_Enter(object sender, EventArgs e)
+        private void cbAdresy_Enter(object sender, EventArgs e)
         {
             RefreshBindings();
             try

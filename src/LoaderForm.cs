@@ -67,12 +67,12 @@ namespace ZamowienieBlachy
             TextRenderer.DrawText(e.Graphics, s.tekst, e.Font, e.Bounds, s.stan == stateInfo.stateValues.BLAD ? Color.Red : e.ForeColor, TextFormatFlags.Left);
         }
 
-        public void update(stateInfo stan, int procent)
+        public void update(stateInfo komunikat, int procent)
         {
             pasek.Value = Math.Max(pasek.Minimum, Math.Min(pasek.Maximum, procent));
-            komunikaty.Items.Add(stan);
+            komunikaty.Items.Add(komunikat);
             komunikaty.TopIndex = komunikaty.Items.Count - 1;
-            if (stan.stan == stateInfo.stateValues.BLAD)
+            if (komunikat.stan == stateInfo.stateValues.BLAD)
                 bledy++;
         }
 

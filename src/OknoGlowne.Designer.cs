@@ -37,7 +37,7 @@ namespace ZamowienieBlachy
             this.pulpitZamówieńToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.toolStripSeparator10 = new System.Windows.Forms.ToolStripSeparator();
             this.listaDokumentówToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-            this.toolStripComboBox1 = new System.Windows.Forms.ToolStripSeparator();
+            this.toolStripSeparator19 = new System.Windows.Forms.ToolStripSeparator();
             this.nowaFakturaToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.nowyParagonToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.nowaFakturaEksportowaToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
@@ -442,7 +442,7 @@ namespace ZamowienieBlachy
             this.pulpitZamówieńToolStripMenuItem,
             this.toolStripSeparator10,
             this.listaDokumentówToolStripMenuItem,
-            this.toolStripComboBox1,
+            this.toolStripSeparator19,
             this.nowaFakturaToolStripMenuItem,
             this.nowyParagonToolStripMenuItem,
             this.nowaFakturaEksportowaToolStripMenuItem,
@@ -472,9 +472,9 @@ namespace ZamowienieBlachy
             this.listaDokumentówToolStripMenuItem.Text = "Lista dokumentów";
             this.listaDokumentówToolStripMenuItem.Click += new System.EventHandler(this.toolStripButton2_ButtonClick);
             // 
-            // toolStripComboBox1
+            // toolStripSeparator19
             // 
-            this.toolStripComboBox1.Name = "toolStripComboBox1";
+            this.toolStripSeparator19.Name = "toolStripSeparator19";
             // 
             // nowaFakturaToolStripMenuItem
             // 
@@ -1966,7 +1966,7 @@ namespace ZamowienieBlachy
             this.bPodgladTowaru.TabIndex = 2;
             this.toolTip.SetToolTip(this.bPodgladTowaru, "Karta towaru");
             this.bPodgladTowaru.UseVisualStyleBackColor = true;
-            this.bPodgladTowaru.Click += new System.EventHandler(this.bPodgladWyrobu_Click);
+            this.bPodgladTowaru.Click += new System.EventHandler(this.bPodgladTowaru_Click);
             // 
             // bHistCen
             // 

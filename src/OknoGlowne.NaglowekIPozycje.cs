@@ -259,7 +259,7 @@ namespace ZamowienieBlachy
 
                 if (currentTwrRow != null)
                 {
-                    currentKntTwr = currentTwrRow.GIDNumer;
+                    currentTwrGid = currentTwrRow.GIDNumer;
                 }
 
                 backgroundWorker1.RunWorkerAsync();

@@ -141,9 +141,9 @@ namespace ZamowienieBlachy
             {
                 try
                 {
-                    string tekst = PozycjeZamDGV.Rows[e.RowIndex].Cells["TwrKod"].Value.ToString();
-                    if (tekst == null) tekst = string.Empty;
-                    zamowienie.historiaDokumentu.Dodaj(XLSession.XS.uzytkownicy.currentUser, " Dodano  wiersz kod " + tekst, "", PozycjeZamDGV.Rows[e.RowIndex].ToString(), PozycjeZamDGV.Name, PozycjeZamDGV.GetType().ToString(), 0, e.RowIndex);
+                    string kod = PozycjeZamDGV.Rows[e.RowIndex].Cells["TwrKod"].Value.ToString();
+                    if (kod == null) kod = string.Empty;
+                    zamowienie.historiaDokumentu.Dodaj(XLSession.XS.uzytkownicy.currentUser, " Dodano  wiersz kod " + kod, "", PozycjeZamDGV.Rows[e.RowIndex].ToString(), PozycjeZamDGV.Name, PozycjeZamDGV.GetType().ToString(), 0, e.RowIndex);
                 }
                 catch (Exception)
                 {
@@ -157,7 +157,7 @@ namespace ZamowienieBlachy
             nowyTab();
         }
 
-        private void bPodgladWyrobu_Click(object sender, EventArgs e)
+        private void bPodgladTowaru_Click(object sender, EventArgs e)
         {
             XLSession.wybierzZkontrolki(XLSession.TwrAPITyp, (int)pozycjaKod.GID);
         }
@@ -199,18 +199,18 @@ namespace ZamowienieBlachy
         private void dataGridView21_MouseUp(object sender, MouseEventArgs e)
         {
             DataGridView.HitTestInfo wskHit = PozycjeZamDGV.HitTest(e.X, e.Y);
-            Pozycje.PozycjeRow gridviewdRow = null;
+            Pozycje.PozycjeRow pozycja = null;
             try
             {
                 // A hit outside the rows or on the new-row placeholder throws here. The row then
                 // stays null and the click is ignored.
-                gridviewdRow = (Pozycje.PozycjeRow)((DataRowView)PozycjeZamDGV.Rows[wskHit.RowIndex].DataBoundItem).Row;
+                pozycja = (Pozycje.PozycjeRow)((DataRowView)PozycjeZamDGV.Rows[wskHit.RowIndex].DataBoundItem).Row;
             }
             catch (Exception)
             {
 
             }
-            if (gridviewdRow != null && wskHit.ColumnIndex >= 0 && wskHit.RowIndex >= 0)
+            if (pozycja != null && wskHit.ColumnIndex >= 0 && wskHit.RowIndex >= 0)
             {
 
                 if (PozycjeZamDGV.Columns[wskHit.ColumnIndex].Name == "Cena" || PozycjeZamDGV.Columns[wskHit.ColumnIndex].Name == "Historia")
@@ -219,8 +219,8 @@ namespace ZamowienieBlachy
                     if (e.Button == System.Windows.Forms.MouseButtons.Right && e.Clicks == 1)
                     {
 
-                        decimal nC = hist.pokazHistorie(zamowienie.naglowek.KntGID, gridviewdRow.TwrKod, XLSession.XS.struktura.currentCentrum.GIDNumer,0, zamowienie.naglowek.NB, e.Location);
-                        if (nC > 0) gridviewdRow.Cena = Math.Round(nC, 2);
+                        decimal nC = hist.pokazHistorie(zamowienie.naglowek.KntGID, pozycja.TwrKod, XLSession.XS.struktura.currentCentrum.GIDNumer,0, zamowienie.naglowek.NB, e.Location);
+                        if (nC > 0) pozycja.Cena = Math.Round(nC, 2);
                     }
                 }
             }
@@ -228,20 +228,20 @@ namespace ZamowienieBlachy
 
         private void dataGridView21_CellClick(object sender, DataGridViewCellEventArgs e)
         {
-            Pozycje.PozycjeRow dv = null;
+            Pozycje.PozycjeRow pozycja = null;
             try
             {
-                dv = (Pozycje.PozycjeRow)((DataRowView)PozycjeZamDGV.Rows[e.RowIndex].DataBoundItem).Row;
+                pozycja = (Pozycje.PozycjeRow)((DataRowView)PozycjeZamDGV.Rows[e.RowIndex].DataBoundItem).Row;
             }
             catch (Exception)
             {
             }
-            if (dv != null)
+            if (pozycja != null)
             {
                 if (PozycjeZamDGV.Columns[e.ColumnIndex].Name == "Historia")
                 {
-                    decimal nC = hist.pokazHistorie(zamowienie.naglowek.KntGID, dv.TwrKod, XLSession.XS.struktura.currentCentrum.GIDNumer,0, zamowienie.naglowek.NB, PozycjeZamDGV.Rows[e.RowIndex].Cells[e.ColumnIndex].ContentBounds.Location);
-                    if (nC > 0) dv.Cena = Math.Round(nC, 2);
+                    decimal nC = hist.pokazHistorie(zamowienie.naglowek.KntGID, pozycja.TwrKod, XLSession.XS.struktura.currentCentrum.GIDNumer,0, zamowienie.naglowek.NB, PozycjeZamDGV.Rows[e.RowIndex].Cells[e.ColumnIndex].ContentBounds.Location);
+                    if (nC > 0) pozycja.Cena = Math.Round(nC, 2);
                 }
             }
         }
@@ -296,9 +296,9 @@ namespace ZamowienieBlachy
                 {
                     // The 30–70 band of the progress bar is split among the tabs. Example: 4 tabs
                     // give 40 / 3 = 13, so two roof tabs bring the bar from 30 to 56.
-                    int i = 40 / (this.tabControl1.TabPages.Count - 1);
+                    int krok = 40 / (this.tabControl1.TabPages.Count - 1);
                     backgroundWorker1.ReportProgress(30, "Uaktualniam listy dla dachów");
-                    int iTmp = 30;
+                    int postep = 30;
                     foreach (TabPage tb in tabControl1.TabPages)
                     {
                         if (tb.Name != "Naglowek" && tb.Name != "Pozycje")
@@ -309,8 +309,8 @@ namespace ZamowienieBlachy
                                 return;
                             }
                             ((DachPanel)tb.Controls[0]).odswiezKodTB();
-                            iTmp = iTmp + i;
-                            backgroundWorker1.ReportProgress(iTmp);
+                            postep = postep + krok;
+                            backgroundWorker1.ReportProgress(postep);
                         }
                     }
                 }
@@ -450,11 +450,11 @@ namespace ZamowienieBlachy
                 {
                 }
             }
-            if (currentKntTwr != 0)
+            if (currentTwrGid != 0)
             {
                 try
                 {
-                    currentTwrRow = (dsTowary.TowaryRow)dsTowary1.Towary.Select("GIDNumer = " + currentKntTwr)[0];
+                    currentTwrRow = (dsTowary.TowaryRow)dsTowary1.Towary.Select("GIDNumer = " + currentTwrGid)[0];
                 }
                 catch (Exception)
                 {
@@ -670,29 +670,28 @@ namespace ZamowienieBlachy
                 string nazwa = PozycjeZamDGV.Columns[e.ColumnIndex].Name;
                 if (nazwa.Equals("Cena") || nazwa.Equals("Rabat") || nazwa.Equals("Wartosc") || nazwa.Equals("Ilosc"))
                 {
-                    object par1 = PozycjeZamDGV.Rows[e.RowIndex].Cells[e.ColumnIndex].Value;
-                    string klasa = par1.GetType().ToString();
-                    object par2 = e.FormattedValue;
+                    object staraWartosc = PozycjeZamDGV.Rows[e.RowIndex].Cells[e.ColumnIndex].Value;
+                    object nowaWartosc = e.FormattedValue;
                     // This reference comparison is always overwritten below.
-                    bool różnica = (par1 != par2);
+                    bool różnica = (staraWartosc != nowaWartosc);
                     if (!nazwa.Equals("TwrKod"))
                     {
                         // The values are compared as decimals, so a stored 12.5 against an entered
                         // 12.50 counts as unchanged. Text that fails to parse compares as 0.
                         decimal d1 = (decimal)PozycjeZamDGV.Rows[e.RowIndex].Cells[e.ColumnIndex].Value;
                         decimal d2 = new decimal(0);
-                        decimal.TryParse(par2.ToString(), out d2);
+                        decimal.TryParse(nowaWartosc.ToString(), out d2);
                         różnica = (d1 != d2);
 
                     }
                     else
                     {
-                        różnica = !par1.ToString().Equals(par2.ToString());
+                        różnica = !staraWartosc.ToString().Equals(nowaWartosc.ToString());
                     }
                     if (różnica)
                     {
 
-                        zamowienie.historiaDokumentu.Dodaj(XLSession.XS.uzytkownicy.currentUser, " Zmiana wartości kolumny " + nazwa + " wiersz " + e.RowIndex + " kod " + PozycjeZamDGV.Rows[e.RowIndex].Cells["TwrKod"].Value.ToString(), par1.ToString(), par2.ToString(), PozycjeZamDGV.Name, PozycjeZamDGV.GetType().ToString(), 0, e.RowIndex, e.ColumnIndex);
+                        zamowienie.historiaDokumentu.Dodaj(XLSession.XS.uzytkownicy.currentUser, " Zmiana wartości kolumny " + nazwa + " wiersz " + e.RowIndex + " kod " + PozycjeZamDGV.Rows[e.RowIndex].Cells["TwrKod"].Value.ToString(), staraWartosc.ToString(), nowaWartosc.ToString(), PozycjeZamDGV.Name, PozycjeZamDGV.GetType().ToString(), 0, e.RowIndex, e.ColumnIndex);
                     }
 
                 }

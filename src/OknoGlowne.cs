@@ -28,7 +28,7 @@ namespace ZamowienieBlachy
         dsNaglowek.KontrahenciRow currentKntRow = null;
 
         int currentKntGid = 0;
-        int currentKntTwr = 0;
+        int currentTwrGid = 0;
 
         /// <summary>
         /// zmienna globalna przechowujaca szczegóły obejętości zmiany cen
@@ -241,7 +241,7 @@ namespace ZamowienieBlachy
         private System.Windows.Forms.Timer AutoRefreshTimer;
         private ToolStripMenuItem dokumentyToolStripMenuItem;
         private ToolStripMenuItem listaDokumentówToolStripMenuItem;
-        private ToolStripSeparator toolStripComboBox1;
+        private ToolStripSeparator toolStripSeparator19;
         private ToolStripMenuItem nowaFakturaToolStripMenuItem;
         private ToolStripMenuItem nowyParagonToolStripMenuItem;
         private ToolStripMenuItem nowaWMToolStripMenuItem;
@@ -860,9 +860,9 @@ namespace ZamowienieBlachy
         {
             this.Text = "Zamówienie Dachu TB";
 
-            Femiani.Forms.UI.Lista PomysOpti;
+            Femiani.Forms.UI.Lista kopiaWyrobow;
             // tymczasowo aby nie przeladowywac listy
-            PomysOpti = (Femiani.Forms.UI.Lista)Blacha.wyrobyCache.Copy();
+            kopiaWyrobow = (Femiani.Forms.UI.Lista)Blacha.wyrobyCache.Copy();
 
             // Selecting the first tab before removal leaves the selection on a tab that stays.
             tabControl1.SelectedIndex = 0;
@@ -874,7 +874,7 @@ namespace ZamowienieBlachy
                     usunTab(tab);
                 }
             }
-            Blacha.wyrobyCache = PomysOpti;
+            Blacha.wyrobyCache = kopiaWyrobow;
             pozycje1._Pozycje.Clear();
             currentKntRow = null;
             currentTwrRow = null;

@@ -380,7 +380,7 @@ namespace ZamowienieBlachy
             this.bXML.Size = new System.Drawing.Size(40, 23);
             this.bXML.TabIndex = 2;
             this.bXML.UseVisualStyleBackColor = true;
-            this.bXML.Click += new System.EventHandler(this.button1_Click);
+            this.bXML.Click += new System.EventHandler(this.bXML_Click);
             // 
             // tBazaXML
             // 

@@ -24,7 +24,7 @@ namespace ZamowienieBlachy
 
         }
 
-        private void button1_Click(object sender, EventArgs e)
+        private void bXML_Click(object sender, EventArgs e)
         {
             // The dialog opens on the current folder. Cancel leaves both the text box and the
             // setting unchanged.

@@ -59,9 +59,9 @@ namespace ZamowienieBlachy
             Refresh();
         }
 
-        public void dodaj(int numer, string numerPelny, string kodTowaru, string typ)
+        public void dodaj(int gidNumer, string numerPelny, string kodTowaru, string typ)
         {
-            wyslane.Rows.Add(numer, numerPelny, kodTowaru, typ);
+            wyslane.Rows.Add(gidNumer, numerPelny, kodTowaru, typ);
             if (pasek.Value < pasek.Maximum)
                 pasek.Value++;
             Refresh();

@@ -92,7 +92,7 @@ namespace ZamowienieBlachy
       this.grPotwierdzenie.TabIndex = 8;
       this.grPotwierdzenie.TabStop = false;
       this.grPotwierdzenie.Text = "Tryb potwierdzania zamówień";
-      this.grPotwierdzenie.Enter += new System.EventHandler(this.groupBox1_Enter);
+      this.grPotwierdzenie.Enter += new System.EventHandler(this.grPotwierdzenie_Enter);
       // 
       // cbPokazPodsumowanie
       // 

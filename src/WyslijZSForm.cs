@@ -21,12 +21,12 @@ namespace ZamowienieBlachy
     /// <summary>
     /// Funkcja w której wywoływanie jest potwierdzenie ZS. Odpowiada za utworzenie nowej instancji klasy WyslijZSForm i uruchomienia jej.
     /// </summary>
-    /// <param name="d">Zamówienie do wysłania.</param>
-    public static void wyslij(Zamowienie d)
+    /// <param name="zam">Zamówienie do wysłania.</param>
+    public static void wyslij(Zamowienie zam)
     {
       XLSession.XS.StartXLOperation(false, true);
       form = new WyslijZSForm();
-      form.zamowienie = d;
+      form.zamowienie = zam;
       form.ShowDialog();
       // The static reference is held only while the dialog is open.
       form.Dispose();
@@ -75,20 +75,20 @@ namespace ZamowienieBlachy
       XLSession.XS.polaczSQL();
       // This is the grid source: one row per product and roof number, with quantities summed. A
       // missing "nr.dachu" attribute counts as roof 0. Znaczenia = 1 ticks every row by default.
-      SqlDataAdapter a = new SqlDataAdapter("select 1 as Znaczenia, Twr_Kod as KodTowaru, Dach,  ZS_Elem.Ilosc as Ilosc, Twr_Jm as JM, Twr_GIDNumer as TwrGID, CDN.BL_TYP2(Twr_Kod) as Typ, CDN.AtrWartoscString(16, Twr_GIDFirma, Twr_GIDNumer, 0, 0, 'MagazynZamowien', 1, '') Mag from (select ZaE_TwrNumer, ISNULL( CDN.AtrWartoscString(ZaE_GIDTyp, ZaE_GIDFirma, ZaE_GIDNumer, ZaE_GIDLp, 0 , 'nr.dachu',0,''),0) as Dach, sum (ZaE_Ilosc) as Ilosc from CDN.ZamElem LEFT OUTER JOIN CDN.ZamZamLinki ON ZaE_GIDNumer = ZZL_ZSGidNumer and ZaE_GIDLp = ZZL_ZSGidLp and ZaE_GIDTyp = ZZL_ZSGidTyp  JOIN CDN.ZamNag ON ZaE_GIDNumer = ZaN_GIDNumer and ZaE_GIDTyp = ZaE_GIDTyp where ZZL_ZZGidFirma is NULL  and ZaN_ZamTyp=1280 and ZaE_GIDNumer = @ZSGID GROUP BY ZaE_TWrNumer, (CDN.AtrWartoscString(ZaE_GIDTyp, ZaE_GIDFirma, ZaE_GIDNumer, ZaE_GIDLp, 0 , 'nr.dachu',0,'')) ) as ZS_Elem JOIN CDN.TwrKarty ON ZS_Elem.ZaE_TwrNumer = Twr_GIDNumer ORDER BY Typ; ", XLSession.XS.conn);
+      SqlDataAdapter da = new SqlDataAdapter("select 1 as Znaczenia, Twr_Kod as KodTowaru, Dach,  ZS_Elem.Ilosc as Ilosc, Twr_Jm as JM, Twr_GIDNumer as TwrGID, CDN.BL_TYP2(Twr_Kod) as Typ, CDN.AtrWartoscString(16, Twr_GIDFirma, Twr_GIDNumer, 0, 0, 'MagazynZamowien', 1, '') Mag from (select ZaE_TwrNumer, ISNULL( CDN.AtrWartoscString(ZaE_GIDTyp, ZaE_GIDFirma, ZaE_GIDNumer, ZaE_GIDLp, 0 , 'nr.dachu',0,''),0) as Dach, sum (ZaE_Ilosc) as Ilosc from CDN.ZamElem LEFT OUTER JOIN CDN.ZamZamLinki ON ZaE_GIDNumer = ZZL_ZSGidNumer and ZaE_GIDLp = ZZL_ZSGidLp and ZaE_GIDTyp = ZZL_ZSGidTyp  JOIN CDN.ZamNag ON ZaE_GIDNumer = ZaN_GIDNumer and ZaE_GIDTyp = ZaE_GIDTyp where ZZL_ZZGidFirma is NULL  and ZaN_ZamTyp=1280 and ZaE_GIDNumer = @ZSGID GROUP BY ZaE_TWrNumer, (CDN.AtrWartoscString(ZaE_GIDTyp, ZaE_GIDFirma, ZaE_GIDNumer, ZaE_GIDLp, 0 , 'nr.dachu',0,'')) ) as ZS_Elem JOIN CDN.TwrKarty ON ZS_Elem.ZaE_TwrNumer = Twr_GIDNumer ORDER BY Typ; ", XLSession.XS.conn);
       SqlParameter parametr = new SqlParameter("@ZSGID", System.Data.SqlDbType.Int);
       parametr.Value = zamowienie.naglowek.zamGIDNumer;
-      a.SelectCommand.Parameters.Add(parametr);
-      XLSession.XS.kopiujQueryDoSchowka(a);
-      a.Fill(this.pozycjeZamowienia, "PozycjeWidok");
+      da.SelectCommand.Parameters.Add(parametr);
+      XLSession.XS.kopiujQueryDoSchowka(da);
+      da.Fill(this.pozycjeZamowienia, "PozycjeWidok");
 
       //pobieranie głównego query
-      a = new SqlDataAdapter("select ZaE_GIDLp as ZSGIDLp, ZaE_TwrNumer as TwrGID, ZaE_TwrKod TwrKod,CDN.BL_TYP2(Twr_Kod) as Typ ,ZaE_Ilosc Ilosc, Twr_Jm as JM, CDN.AtrWartoscDecimal(ZaE_GIDTyp, ZaE_GIDFirma, ZaE_GIDNumer, ZaE_GIDLp, 0 , 'il.arkuszy',1,0)  as Arkusze,CDN.AtrWartoscDecimal(ZaE_GIDTyp, ZaE_GIDFirma, ZaE_GIDNumer, ZaE_GIDLp, 0 , 'długość',1,0) as Dlugosc, CDN.AtrWartoscString(ZaE_GIDTyp, ZaE_GIDFirma, ZaE_GIDNumer, ZaE_GIDLp, 0 , 'foliować',0,'') as Foliowac, CDN.AtrWartoscString(ZaE_GIDTyp, ZaE_GIDFirma, ZaE_GIDNumer, ZaE_GIDLp, 0 , 'Filc',0,'NIE') as Filc, CDN.AtrWartoscString(ZaE_GIDTyp, ZaE_GIDFirma, ZaE_GIDNumer, ZaE_GIDLp, 0 , 'StronaDach',0,'NIE') as StronaDach, CDN.AtrWartoscString(ZaE_GIDTyp, ZaE_GIDFirma, ZaE_GIDNumer, ZaE_GIDLp, 0 , 'kolor',0,'') as kolor, ISNULL (CDN.AtrWartoscString(ZaE_GIDTyp, ZaE_GIDFirma, ZaE_GIDNumer, ZaE_GIDLp, 0 , 'nr.dachu',0,''),0) as Dach from CDN.ZamElem LEFT OUTER JOIN CDN.ZamZamLinki ON ZaE_GIDNumer = ZZL_ZSGidNumer and ZaE_GIDLp = ZZL_ZSGidLp and ZaE_GIDTyp = ZZL_ZSGidTyp  JOIN CDN.ZamNag ON ZaE_GIDNumer = ZaN_GIDNumer and ZaE_GIDTyp = ZaE_GIDTyp JOIN CDN.TwrKarty ON Twr_GIDNumer = ZaE_TwrNumer where ZZL_ZZGidFirma is NULL  and ZaN_ZamTyp=1280 and ZaE_GIDNumer = @ZSGID", XLSession.XS.conn);
+      da = new SqlDataAdapter("select ZaE_GIDLp as ZSGIDLp, ZaE_TwrNumer as TwrGID, ZaE_TwrKod TwrKod,CDN.BL_TYP2(Twr_Kod) as Typ ,ZaE_Ilosc Ilosc, Twr_Jm as JM, CDN.AtrWartoscDecimal(ZaE_GIDTyp, ZaE_GIDFirma, ZaE_GIDNumer, ZaE_GIDLp, 0 , 'il.arkuszy',1,0)  as Arkusze,CDN.AtrWartoscDecimal(ZaE_GIDTyp, ZaE_GIDFirma, ZaE_GIDNumer, ZaE_GIDLp, 0 , 'długość',1,0) as Dlugosc, CDN.AtrWartoscString(ZaE_GIDTyp, ZaE_GIDFirma, ZaE_GIDNumer, ZaE_GIDLp, 0 , 'foliować',0,'') as Foliowac, CDN.AtrWartoscString(ZaE_GIDTyp, ZaE_GIDFirma, ZaE_GIDNumer, ZaE_GIDLp, 0 , 'Filc',0,'NIE') as Filc, CDN.AtrWartoscString(ZaE_GIDTyp, ZaE_GIDFirma, ZaE_GIDNumer, ZaE_GIDLp, 0 , 'StronaDach',0,'NIE') as StronaDach, CDN.AtrWartoscString(ZaE_GIDTyp, ZaE_GIDFirma, ZaE_GIDNumer, ZaE_GIDLp, 0 , 'kolor',0,'') as kolor, ISNULL (CDN.AtrWartoscString(ZaE_GIDTyp, ZaE_GIDFirma, ZaE_GIDNumer, ZaE_GIDLp, 0 , 'nr.dachu',0,''),0) as Dach from CDN.ZamElem LEFT OUTER JOIN CDN.ZamZamLinki ON ZaE_GIDNumer = ZZL_ZSGidNumer and ZaE_GIDLp = ZZL_ZSGidLp and ZaE_GIDTyp = ZZL_ZSGidTyp  JOIN CDN.ZamNag ON ZaE_GIDNumer = ZaN_GIDNumer and ZaE_GIDTyp = ZaE_GIDTyp JOIN CDN.TwrKarty ON Twr_GIDNumer = ZaE_TwrNumer where ZZL_ZZGidFirma is NULL  and ZaN_ZamTyp=1280 and ZaE_GIDNumer = @ZSGID", XLSession.XS.conn);
       parametr = new SqlParameter("@ZSGID", System.Data.SqlDbType.Int);
       parametr.Value = zamowienie.naglowek.zamGIDNumer;
-      a.SelectCommand.Parameters.Add(parametr);
-      XLSession.XS.kopiujQueryDoSchowka(a);
-      a.Fill(this.pozycjeZamowienia, "Pozycje");
+      da.SelectCommand.Parameters.Add(parametr);
+      XLSession.XS.kopiujQueryDoSchowka(da);
+      da.Fill(this.pozycjeZamowienia, "Pozycje");
     }
 
     private void bWyslij_Click(object sender, EventArgs e)
@@ -99,7 +99,7 @@ namespace ZamowienieBlachy
       // The form stays disabled for the whole send and is enabled again only to be closed at the end.
       this.Enabled = false;
       string KoduzTowaru = string.Empty;
-      string ArkuszeBlach = string.Empty;
+      string KodParapetow = string.Empty;
       WyslaneZWForm wyslaneForm = new WyslaneZWForm();
 
       if (Properties.Settings.Default._PokazPodsumowanie)
@@ -451,12 +451,12 @@ namespace ZamowienieBlachy
           {
             idZWO = idZWOParapet;
             grupaParapetNewDoc++;
-            if (ArkuszeBlach.Length == 0)
+            if (KodParapetow.Length == 0)
             {
               // The label for the aggregated sill document is taken from the first P group only.
               // It keeps characters 0–1 and everything from index 7 on, so "AB12345XYZ" gives
               // "ABXYZ". A code of 7 characters or fewer gives its first two.
-              ArkuszeBlach = drZW.KodTowaru.Substring(0, 2) + drZW.KodTowaru.Substring(Math.Min(7, drZW.KodTowaru.Length));
+              KodParapetow = drZW.KodTowaru.Substring(0, 2) + drZW.KodTowaru.Substring(Math.Min(7, drZW.KodTowaru.Length));
             }
           }
 
@@ -716,7 +716,7 @@ namespace ZamowienieBlachy
       if (Properties.Settings.Default.AgregujParapetyNaZW)
       {
         // The aggregated sill document is closed without setting a reservation.
-        this.ZamknijZW(wyslaneForm, grupaParapetNewDoc, idZWOParapet, docZWInfoParapet.GIDNumer, ArkuszeBlach, 'P');
+        this.ZamknijZW(wyslaneForm, grupaParapetNewDoc, idZWOParapet, docZWInfoParapet.GIDNumer, KodParapetow, 'P');
       }
       // Pokazuj podsumowaie
       if (Properties.Settings.Default._PokazPodsumowanie)
@@ -874,7 +874,7 @@ namespace ZamowienieBlachy
       if (rReczny.Checked) Properties.Settings.Default._TrybPotwierdzenia = 1;
     }
 
-    private void groupBox1_Enter(object sender, EventArgs e)
+    private void grPotwierdzenie_Enter(object sender, EventArgs e)
     {
 
     }

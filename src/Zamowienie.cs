@@ -61,8 +61,7 @@ namespace ZamowienieBlachy
                     }
                 }
                 set {
-                    string U = Ulica;
-                    adresDostawy = value + "," + U;
+                    adresDostawy = value + "," + Ulica;
                 }
             }
             public string Ulica {
@@ -75,8 +74,7 @@ namespace ZamowienieBlachy
                     }
                 }
                 set {
-                    string M = Miasto;
-                    adresDostawy = M + "," + value;
+                    adresDostawy = Miasto + "," + value;
                 }
             }
         }
@@ -108,19 +106,19 @@ namespace ZamowienieBlachy
         public int otworzZamowienie()
         {
             int result;
-            cdn_api.XLGIDGrupaInfo_20170 stTest = new cdn_api.XLGIDGrupaInfo_20170();
-            stTest.Wersja = XLSession.ApiWersja;
-            stTest.GIDTyp = 9472;
+            cdn_api.XLGIDGrupaInfo_20170 stWybor = new cdn_api.XLGIDGrupaInfo_20170();
+            stWybor.Wersja = XLSession.ApiWersja;
+            stWybor.GIDTyp = 9472;
             // GIDNumer goes in as -1, and a positive number coming back means the user picked an
             // order.
-            stTest.GIDNumer = -1;
-            result = cdn_api.cdn_api.XLUruchomFormatkeWgGID(stTest);
+            stWybor.GIDNumer = -1;
+            result = cdn_api.cdn_api.XLUruchomFormatkeWgGID(stWybor);
             if (result>0) System.Windows.Forms.MessageBox.Show("Błąd otiwerania listy zamowien w trybie select"+result);
             else
             {
-                if (stTest.GIDNumer > 0)
+                if (stWybor.GIDNumer > 0)
                 {
-                    result= otworzZamowienie(stTest.GIDFirma, stTest.GIDLp, stTest.GIDNumer, 1);
+                    result= otworzZamowienie(stWybor.GIDFirma, stWybor.GIDLp, stWybor.GIDNumer, 1);
                 }
                 else
                 {
@@ -753,12 +751,12 @@ namespace ZamowienieBlachy
         public static void ZsSprMag(int zamGIDNumer)
         {
             XLSession.XS.polaczSQL();
-            SqlCommand ss = new SqlCommand(" exec [CDN].[ZS_SPR_MAG] @ZSGIDNumer ", XLSession.XS.conn);
-            SqlParameter test = new SqlParameter("@ZSGIDNumer", SqlDbType.Int);
-            test.Value = zamGIDNumer;
-            ss.Parameters.Add(test);
+            SqlCommand cmd = new SqlCommand(" exec [CDN].[ZS_SPR_MAG] @ZSGIDNumer ", XLSession.XS.conn);
+            SqlParameter parZSGIDNumer = new SqlParameter("@ZSGIDNumer", SqlDbType.Int);
+            parZSGIDNumer.Value = zamGIDNumer;
+            cmd.Parameters.Add(parZSGIDNumer);
             try {
-                ss.ExecuteScalar();
+                cmd.ExecuteScalar();
             }
             catch (Exception ex) {
                 MessageBox.Show(ex.Message);
@@ -927,7 +925,7 @@ namespace ZamowienieBlachy
                         daneVat.FlagaVat = 1;
                         daneVat.StawkaPod = 2300;
                         daneVat.Wartosc = naglowek.kwotaZaliczki.ToString();
-                        int intOdp = cdn_api.cdn_api.XLDodajVAT(idF, daneVat);
+                        cdn_api.cdn_api.XLDodajVAT(idF, daneVat);
                         cdn_api.XLZamkniecieDokumentuInfo_20170 stZamFV = new cdn_api.XLZamkniecieDokumentuInfo_20170();
                         stZamFV.Wersja = XLSession.ApiWersja;
                         result = cdn_api.cdn_api.XLZamknijDokument(idF, stZamFV);
@@ -989,18 +987,18 @@ namespace ZamowienieBlachy
         /// </summary>
         public void przeniesXML()
         {
-            string antysciezka=path;
+            string staraSciezka=path;
             // ustalSciezke stores the new path before the move is tried. A failed move is ignored,
             // and the write still goes to the new path, leaving the old file where it was.
             string nowaSciezka = ustalSciezke();
-            if (antysciezka == null || antysciezka.Equals(nowaSciezka) == false || string.IsNullOrEmpty(antysciezka))
+            if (staraSciezka == null || staraSciezka.Equals(nowaSciezka) == false || string.IsNullOrEmpty(staraSciezka))
             {
-                if (string.IsNullOrEmpty(antysciezka)==false && antysciezka.Equals(nowaSciezka) == false)
+                if (string.IsNullOrEmpty(staraSciezka)==false && staraSciezka.Equals(nowaSciezka) == false)
                 {
                     try
                     {
-                        File.Move(antysciezka, nowaSciezka);
-                        historiaDokumentu.Dodaj(XLSession.XS.uzytkownicy.currentUser, "Zmiana ścieżki z " + antysciezka + " na " + nowaSciezka);
+                        File.Move(staraSciezka, nowaSciezka);
+                        historiaDokumentu.Dodaj(XLSession.XS.uzytkownicy.currentUser, "Zmiana ścieżki z " + staraSciezka + " na " + nowaSciezka);
                     }
                     catch (Exception) { }
                 }
@@ -1049,8 +1047,8 @@ namespace ZamowienieBlachy
             Zamowienie zam=null;
             try
             {
-                using (TextReader TW = new StreamReader(path))
-                    zam = (Zamowienie)ser.Deserialize(TW);
+                using (TextReader TR = new StreamReader(path))
+                    zam = (Zamowienie)ser.Deserialize(TR);
             }
             catch (Exception ex)
             {

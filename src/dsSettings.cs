@@ -29,8 +29,8 @@ namespace ZamowienieBlachy
         /// </summary>
         public decimal getDecimalValue(string kod)
         {
-            DataRow[] r = tableSettings.Select("KOD = '" + kod.Replace("'", "''") + "'");
-            return r.Length == 0 ? 0 : ((SettingsRow)r[0]).WartoscDecimal;
+            DataRow[] wiersze = tableSettings.Select("KOD = '" + kod.Replace("'", "''") + "'");
+            return wiersze.Length == 0 ? 0 : ((SettingsRow)wiersze[0]).WartoscDecimal;
         }
 
         public partial class SettingsDataTable : TabelaTypowana<SettingsRow>

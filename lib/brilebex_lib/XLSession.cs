@@ -181,14 +181,14 @@ namespace brilebex_lib
             info.OpeIdent = uzytkownicy.currentUser.KOD;
             info.OpeHaslo = haslo;
             info.TrybWsadowy = wsadowo ? 1 : 0;
-            int s = 0;
-            int wynik = cdn_api.cdn_api.XLLogin(info, ref s);
+            int nowaSesja = 0;
+            int wynik = cdn_api.cdn_api.XLLogin(info, ref nowaSesja);
             if (wynik != 0)
             {
                 MessageBox.Show(wyswietlblad(wynik, cdn_api.cdn_api.BF_Login), "Logowanie do XL");
                 return false;
             }
-            sesja = s;
+            sesja = nowaSesja;
             return true;
         }
 
