@@ -340,12 +340,12 @@ namespace ZamowienieBlachy
                 sql.SelectCommand.Parameters.Add(idParam);
                 // The row goes into a separate dataset, not the shared list, so the next call for
                 // this product queries again.
-                dsWyroby testWyrob = new dsWyroby();
+                dsWyroby wyrobZBazy = new dsWyroby();
                 XLSession.XS.kopiujQueryDoSchowka(sql);
-                sql.Fill(testWyrob.Wyroby);
-                if (testWyrob.Wyroby.Count > 0)
+                sql.Fill(wyrobZBazy.Wyroby);
+                if (wyrobZBazy.Wyroby.Count > 0)
                 {
-                    currentRow = testWyrob.Wyroby[0];
+                    currentRow = wyrobZBazy.Wyroby[0];
                 }
             }
             if (currentRow != null)

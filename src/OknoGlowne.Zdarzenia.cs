@@ -679,7 +679,7 @@ namespace ZamowienieBlachy
                         // The values are compared as decimals, so a stored 12.5 against an entered
                         // 12.50 counts as unchanged. Text that fails to parse compares as 0.
                         decimal d1 = (decimal)PozycjeZamDGV.Rows[e.RowIndex].Cells[e.ColumnIndex].Value;
-                        decimal d2 = new decimal(0);
+                        decimal d2 = 0;
                         decimal.TryParse(nowaWartosc.ToString(), out d2);
                         różnica = (d1 != d2);
 
