@@ -260,8 +260,8 @@ namespace ZamowienieBlachy
             this.HistoraCenDGV.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
             this.HistoraCenDGV.Size = new System.Drawing.Size(585, 305);
             this.HistoraCenDGV.TabIndex = 0;
-            this.HistoraCenDGV.CellContentDoubleClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.dgvLista_CellContentDoubleClick);
-            this.HistoraCenDGV.Paint += new System.Windows.Forms.PaintEventHandler(this.dgvLista_Paint);
+            this.HistoraCenDGV.CellContentDoubleClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.HistoraCenDGV_CellContentDoubleClick);
+            this.HistoraCenDGV.Paint += new System.Windows.Forms.PaintEventHandler(this.HistoraCenDGV_Paint);
             // 
             // trEGIDNumerDataGridViewTextBoxColumn
             // 

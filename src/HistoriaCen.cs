@@ -122,7 +122,7 @@ namespace ZamowienieBlachy
             e.Cancel = !Modal;
         }
 
-        private void dgvLista_CellContentDoubleClick(object sender, DataGridViewCellEventArgs e)
+        private void HistoraCenDGV_CellContentDoubleClick(object sender, DataGridViewCellEventArgs e)
         {
             // A header double-click gives -1.
             if (e.RowIndex >= 0)
@@ -153,7 +153,7 @@ namespace ZamowienieBlachy
             XLSession.wybierzZkontrolki(r.TrE_GIDDTyp,r.TrE_GIDNumer);
        }
 
-        private void dgvLista_Paint(object sender, PaintEventArgs e)
+        private void HistoraCenDGV_Paint(object sender, PaintEventArgs e)
         {
             // Colouring on every paint keeps shades right after sorting or reloading.
             KolorujTabele();
