@@ -599,7 +599,7 @@ namespace ZamowienieBlachy
 
             // Here the fixed tabs are recognised by their visible Text, not by Name as in
             // aktualizujZam.
-            foreach (TabPage tab in tabControl1.TabPages)
+            foreach (TabPage tab in new System.Collections.ArrayList(tabControl1.TabPages))
             {
                 if (tab.Text != "Nagłówek" && tab.Text != "Pozycje")
                 {
@@ -867,7 +867,7 @@ namespace ZamowienieBlachy
             // Selecting the first tab before removal leaves the selection on a tab that stays.
             tabControl1.SelectedIndex = 0;
 
-            foreach (TabPage tab in tabControl1.TabPages)
+            foreach (TabPage tab in new System.Collections.ArrayList(tabControl1.TabPages))
             {
                 if (!tab.Text.StartsWith("Nagłówek") && !tab.Text.StartsWith("Pozycje"))
                 {

@@ -25,6 +25,12 @@ namespace ZamowienieBlachy.Tests
                 Assert.Single(o.Zamowienie.dachy);
                 o.Wywolaj(f => DialogResult.No, "ShowNewForm");
                 Assert.Equal(DateTime.Today.AddDays(1), o.Zamowienie.naglowek.realizacja);
+                // Po zapisie w XL okno czyści się raz, bez zamówienia; następne nowe zamówienie ma jeden dach.
+                o.Wywolaj("bNowyDach_Click");
+                typeof(OknoGlowne).GetField("zamowienie", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).SetValue(o.O, null);
+                o.Wywolaj("wyczyscOkno");
+                o.Wywolaj("ShowNewForm");
+                Assert.Equal(3, o.Pole<TabControl>("tabControl1").TabCount);
             }
         }
 
